@@ -1,0 +1,43 @@
+using Android.Content;
+using Android.Widget;
+using Android.Views;
+using Xamarin.Forms.Platform.Android;
+using Android.Runtime;
+using DRABEZA.Mobile.Data.Common;
+using DRABEZA.Mobile.Inject;
+using Android.Graphics;
+using Android.Views.Animations;
+using Android.Views.InputMethods;
+using Android.App;
+using AndroidX.AppCompat.App;
+using Font = Xamarin.Forms.Font;
+using DRABEZA.Mobile.Services;
+using DRABEZA.Mobile.Data.Model;
+using DRABEZA.Mobile.Inject.Api;
+using DRABEZA.Mobile.Services.Common;
+
+namespace DRABEZA.Mobile.Services.Impl.Android.Common {
+	/// <summary>
+	/// Converts between dp and px using the physical dpi of each axis, with 160 dpi as the
+	/// baseline.
+	/// </summary>
+	public class DensityIndependenttPixelToRawPixelsCalculator : IDensityIndependenttPixelToRawPixelsCalculator {
+		public DensityIndependenttPixelToRawPixelsCalculator() { }
+
+		private double Xdpi { get { return global::Android.App.Application.Context.Resources.DisplayMetrics.Xdpi; } }
+		private double Ydpi { get { return global::Android.App.Application.Context.Resources.DisplayMetrics.Ydpi; } }
+		/// <summary>
+		/// For example, 320 dpi gives a density of 2, so 10 dp becomes 20 px.
+		/// </summary>
+		private double DensityX { get { return (Xdpi / 160); } }
+		private double DensityY { get { return (Ydpi / 160); } }
+
+		public double DPInX(int fromPx) { return fromPx / DensityX; }
+		public double DPInY(int fromPx) { return fromPx / DensityY; }
+		/// <summary>
+		/// The cast truncates toward zero, so 10.9 px becomes 10.
+		/// </summary>
+		public int PXInX(double fromDp) { return (int)(fromDp * DensityX); }
+		public int PXInY(double fromDp) { return (int)(fromDp * DensityY); }
+	}
+}

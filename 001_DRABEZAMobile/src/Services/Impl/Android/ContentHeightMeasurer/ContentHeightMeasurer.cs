@@ -1,0 +1,39 @@
+using Android.Content;
+using Android.Widget;
+using Android.Views;
+using Xamarin.Forms.Platform.Android;
+using Android.Runtime;
+using DRABEZA.Mobile.Inject;
+using Android.Graphics;
+using Android.Views.Animations;
+using Android.Views.InputMethods;
+using Android;
+using Android.Locations;
+using Android.Views.AccessibilityServices;
+using Java.Util;
+using Android.OS;
+using Android.App;
+using DRABEZA.Mobile.Services.Location;
+using Xamarin.Forms;
+using DRABEZA.Mobile.Services.LocalFiles;
+using DRABEZA.Mobile.Data.Common;
+using DRABEZA.Mobile.Inject.Api;
+using Java.IO;
+using DRABEZA.Mobile.Services.Dial;
+using Android.Database.Sqlite;
+using DRABEZA.Mobile.Services.ContentHeightMeasurer;
+
+namespace DRABEZA.Mobile.Services.Impl.Android.ContentHeightMeasurer {
+	/// <summary>
+	/// Always reports a height of 0. The renderer lookup has no effect on the result.
+	/// </summary>
+	public class ContentHeightMeasurer : IContentHeightMeasurer {
+		public ContentHeightMeasurer() { }
+
+		public int ContentHeight(WebView webview) {
+			WebView view = webview;
+			var renderer = webview.GetRenderer() as WebViewRenderer;
+			return 0;
+		}
+	}
+}

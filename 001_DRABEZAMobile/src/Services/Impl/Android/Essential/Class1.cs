@@ -1,0 +1,9 @@
+namespace DRABEZA.Mobile.Services.Impl.Android.Essential
+{
+    public class Class1
+    {
+        public Class1()
+        {
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using Android.Views;
+using DRABEZA.Mobile.Services.NestedScrollingToggler;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using AListViewRenderer = Xamarin.Forms.Platform.Android.ListViewRenderer;
+
+namespace DRABEZA.Mobile.Services.Impl.Android.NestedScrollingToggler
+{
+    public class NestedScrollingToggler : INestedScrollingToggler
+    {
+        public NestedScrollingToggler()
+        {
+        }
+
+        public void ToggleNestedScrollingForListView(ListView listview, bool allowNestedScrolling)
+        {
+            var aView = listview.GetRenderer() as AListViewRenderer;
+            aView.Control.NestedScrollingEnabled = allowNestedScrolling;
+        }
+    }
+}

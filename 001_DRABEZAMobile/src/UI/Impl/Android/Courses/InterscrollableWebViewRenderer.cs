@@ -1,0 +1,37 @@
+using Android.Content;
+using Android.Views;
+using Android.Webkit;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using WebView = Xamarin.Forms.WebView;
+
+namespace DRABEZA.Mobile.UI.Impl.Android.Courses
+{
+    public class InterscrollableWebViewRenderer : WebViewRenderer
+    {
+        public InterscrollableWebViewRenderer(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<WebView> e)
+        {
+            base.OnElementChanged(e);
+            //do not do this twice.
+            if (e.OldElement != null)
+            {
+                return;
+            }
+            var control = Control;
+            control.OverScrollMode = OverScrollMode.Always;
+            control.ScrollBarStyle = ScrollbarStyles.InsideInset;
+            control.SetOnTouchListener(new DroidTouchListener());
+            Control.VerticalScrollBarEnabled = true;
+            Control.ScrollBarStyle = ScrollbarStyles.InsideInset;
+            // Scrollbars are initialized from an empty attribute set. The typed array must be
+            // recycled after use.
+            var styledAttributes = Control.Context.Theme.ObtainStyledAttributes(new int[0]);
+            InitializeScrollbars(styledAttributes);
+            styledAttributes.Recycle();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+#pragma warning disable 1591
+
+namespace mobile.Droid {
+	
+	
+	/// <summary>Auto generated Android resource class or type.</summary>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.0.93")]
+	public partial class Resource {
+		
+		/// <summary>Auto generated Android resource class or type.</summary>
+		public partial class Color {
+			
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color() {
+			}
+		}
+	}
+}
+#pragma warning restore 1591
