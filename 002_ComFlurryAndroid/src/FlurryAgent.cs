@@ -118,4 +118,237 @@ namespace Com.Flurry.Android
 			JNIEnv.CallVoidMethod (Handle, id_onSessionStarted);
 		}
 	}
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']"
+	[global::Android.Runtime.Register ("com/flurry/android/FlurryAgent", DoNotGenerateAcw=true)]
+	public sealed partial class FlurryAgent : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/flurry/android/FlurryAgent", typeof (FlurryAgent));
+
+		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+		[EditorBrowsable (EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+		[EditorBrowsable (EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+		[EditorBrowsable (EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal FlurryAgent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']/method[@name='logEvent' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("logEvent", "(Ljava/lang/String;)Lcom/flurry/android/FlurryEventRecordStatus;", "")]
+		public static unsafe global::Com.Flurry.Android.FlurryEventRecordStatus? LogEvent (string? p0)
+		{
+			const string __id = "logEvent.(Ljava/lang/String;)Lcom/flurry/android/FlurryEventRecordStatus;";
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (native_p0);
+				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+				return global::Java.Lang.Object.GetObject<global::Com.Flurry.Android.FlurryEventRecordStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']/method[@name='logEvent' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.util.Map&lt;java.lang.String, java.lang.String&gt;']]"
+		[Register ("logEvent", "(Ljava/lang/String;Ljava/util/Map;)Lcom/flurry/android/FlurryEventRecordStatus;", "")]
+		public static unsafe global::Com.Flurry.Android.FlurryEventRecordStatus? LogEvent (string? p0, global::System.Collections.Generic.IDictionary<string, string>? p1)
+		{
+			const string __id = "logEvent.(Ljava/lang/String;Ljava/util/Map;)Lcom/flurry/android/FlurryEventRecordStatus;";
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			// The map is copied into a new Java map whose local reference is freed below.
+			IntPtr native_p1 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p1);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (native_p0);
+				__args [1] = new JniArgumentValue (native_p1);
+				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+				return global::Java.Lang.Object.GetObject<global::Com.Flurry.Android.FlurryEventRecordStatus> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				GC.KeepAlive (p1);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']/method[@name='setReportLocation' and count(parameter)=1 and parameter[1][@type='boolean']]"
+		[Register ("setReportLocation", "(Z)V", "")]
+		public static unsafe void SetReportLocation (bool p0)
+		{
+			const string __id = "setReportLocation.(Z)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (p0);
+				_members.StaticMethods.InvokeVoidMethod (__id, __args);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']/method[@name='onStartSession' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[Register ("onStartSession", "(Landroid/content/Context;)V", "")]
+		public static unsafe void OnStartSession (global::Android.Content.Context? p0)
+		{
+			const string __id = "onStartSession.(Landroid/content/Context;)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				_members.StaticMethods.InvokeVoidMethod (__id, __args);
+			} finally {
+				GC.KeepAlive (p0);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent']/method[@name='onEndSession' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[Register ("onEndSession", "(Landroid/content/Context;)V", "")]
+		public static unsafe void OnEndSession (global::Android.Content.Context? p0)
+		{
+			const string __id = "onEndSession.(Landroid/content/Context;)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				_members.StaticMethods.InvokeVoidMethod (__id, __args);
+			} finally {
+				GC.KeepAlive (p0);
+			}
+		}
+
+		// Metadata.xml XPath class reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent.Builder']"
+		[global::Android.Runtime.Register ("com/flurry/android/FlurryAgent$Builder", DoNotGenerateAcw=true)]
+		public partial class Builder : global::Java.Lang.Object {
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/flurry/android/FlurryAgent$Builder", typeof (Builder));
+
+			[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+			[EditorBrowsable (EditorBrowsableState.Never)]
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+			[EditorBrowsable (EditorBrowsableState.Never)]
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+			[EditorBrowsable (EditorBrowsableState.Never)]
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			protected Builder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent.Builder']/constructor[@name='FlurryAgent.Builder' and count(parameter)=0]"
+			[Register (".ctor", "()V", "")]
+			public unsafe Builder () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+
+				try {
+					var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+					_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
+				} finally {
+				}
+			}
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent.Builder']/method[@name='withDataSaleOptOut' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			[Register ("withDataSaleOptOut", "(Z)Lcom/flurry/android/FlurryAgent$Builder;", "")]
+			public unsafe global::Com.Flurry.Android.FlurryAgent.Builder? WithDataSaleOptOut (bool p0)
+			{
+				const string __id = "withDataSaleOptOut.(Z)Lcom/flurry/android/FlurryAgent$Builder;";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (p0);
+					// The Java builder returns itself, so GetObject hands back this same peer.
+					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+					return global::Java.Lang.Object.GetObject<global::Com.Flurry.Android.FlurryAgent.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent.Builder']/method[@name='withCaptureUncaughtExceptions' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			[Register ("withCaptureUncaughtExceptions", "(Z)Lcom/flurry/android/FlurryAgent$Builder;", "")]
+			public unsafe global::Com.Flurry.Android.FlurryAgent.Builder? WithCaptureUncaughtExceptions (bool p0)
+			{
+				const string __id = "withCaptureUncaughtExceptions.(Z)Lcom/flurry/android/FlurryAgent$Builder;";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (p0);
+					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+					return global::Java.Lang.Object.GetObject<global::Com.Flurry.Android.FlurryAgent.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent.Builder']/method[@name='withIncludeBackgroundSessionsInMetrics' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			[Register ("withIncludeBackgroundSessionsInMetrics", "(Z)Lcom/flurry/android/FlurryAgent$Builder;", "")]
+			public unsafe global::Com.Flurry.Android.FlurryAgent.Builder? WithIncludeBackgroundSessionsInMetrics (bool p0)
+			{
+				const string __id = "withIncludeBackgroundSessionsInMetrics.(Z)Lcom/flurry/android/FlurryAgent$Builder;";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (p0);
+					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+					return global::Java.Lang.Object.GetObject<global::Com.Flurry.Android.FlurryAgent.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent.Builder']/method[@name='withLogLevel' and count(parameter)=1 and parameter[1][@type='int']]"
+			[Register ("withLogLevel", "(I)Lcom/flurry/android/FlurryAgent$Builder;", "")]
+			public unsafe global::Com.Flurry.Android.FlurryAgent.Builder? WithLogLevel (int p0)
+			{
+				const string __id = "withLogLevel.(I)Lcom/flurry/android/FlurryAgent$Builder;";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (p0);
+					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+					return global::Java.Lang.Object.GetObject<global::Com.Flurry.Android.FlurryAgent.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent.Builder']/method[@name='withPerformanceMetrics' and count(parameter)=1 and parameter[1][@type='int']]"
+			[Register ("withPerformanceMetrics", "(I)Lcom/flurry/android/FlurryAgent$Builder;", "")]
+			public unsafe global::Com.Flurry.Android.FlurryAgent.Builder? WithPerformanceMetrics (int p0)
+			{
+				const string __id = "withPerformanceMetrics.(I)Lcom/flurry/android/FlurryAgent$Builder;";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (p0);
+					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+					return global::Java.Lang.Object.GetObject<global::Com.Flurry.Android.FlurryAgent.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/class[@name='FlurryAgent.Builder']/method[@name='build' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String']]"
+			[Register ("build", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
+			public unsafe void Build (global::Android.Content.Context? p0, string? p1)
+			{
+				const string __id = "build.(Landroid/content/Context;Ljava/lang/String;)V";
+				IntPtr native_p1 = JNIEnv.NewString (p1);
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+					__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+					__args [1] = new JniArgumentValue (native_p1);
+					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p1);
+					GC.KeepAlive (p0);
+				}
+			}
+		}
+	}
 }

@@ -26,7 +26,6 @@ using DRABEZA.Mobile.Services.NativeBridge;
 using DRABEZA.Mobile.Inject.Android.Essential;
 using DRABEZA.Mobile.Inject.Shared.Essential;
 using DRABEZA.Mobile.Services.Notifications;
-using Android.Media;
 using System.IO;
 using Android.Util;
 using DRABEZA.Mobile.Services.Common;
@@ -36,7 +35,6 @@ using AndroidX.AppCompat.App;
 using DRABEZA.Mobile.Services.Location;
 using DRABEZA.Mobile.UI.Impl.Android.PopupMenus;
 using Android.Gms.Tasks;
-using DRABEZA.Mobile.Services.Logger;
 using DRABEZA.Mobile.Services.FlurryLogger;
 using DRABEZA.Mobile.Services.BrowserView;
 using DRABEZA.Mobile.Services.SparseLog;
@@ -326,7 +324,7 @@ namespace mobile.Android
 
         public void FlurryEvent(string flurryEvent)
         {
-            (Application as IFlurryLog)?.FlurryEvent(flurryEvent);
+            Services.Get<IFlurryLog>()?.FlurryEvent(flurryEvent);
         }
 
         public void PostLocationAction(Action<bool> locationAction)
@@ -394,7 +392,7 @@ namespace mobile.Android
                 e.PrintStackTrace(printStream);
                 printStream.Flush();
 
-                string outStreamString = new string(System.Text.Encoding.UTF8.GetString(outStream.ToArray()));
+                string outStreamString = new string(System.Text.Encoding.UTF8.GetString(outStream.ToArray()).ToCharArray());
 
 
                 Java.Util.Calendar.Builder builder = new Java.Util.Calendar.Builder();

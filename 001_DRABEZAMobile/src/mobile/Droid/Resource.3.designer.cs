@@ -4,7 +4,6 @@ namespace mobile.Droid {
 	
 	
 	/// <summary>Auto generated Android resource class or type.</summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.0.93")]
 	public partial class Resource {
 		
 		/// <summary>Auto generated Android resource class or type.</summary>

@@ -1,6 +1,7 @@
 using DRABEZA.Mobile.Inject;
 using DRABEZA.Mobile.Services.Impl.Android.LocalFiles;
 using ServicesLink = DRABEZA.Mobile.Inject.ServicesLink;
+using Glue = DRABEZA.Mobile.Inject.Android.Glue;
 
 namespace DRABEZA.Mobile.Inject.UI.Android
 {

@@ -8,7 +8,6 @@ using Android.Widget;
 using DRABEZA.Mobile.Inject;
 using DRABEZA.Mobile.Services.Common;
 using DRABEZA.Mobile.Services.SparseLog;
-using DRABEZA.Mobile.Services.Logger;
 using DRABEZA.Mobile.Services.Impl.Android.Essential.Common;
 using DRABEZA.Mobile.Services.Impl.Android.Essential.Logger;
 using DRABEZA.Mobile.Services.YesNo;

@@ -1,10 +1,11 @@
 using DRABEZA.Mobile.Inject;
 using DRABEZA.Mobile.Web;
 using DRABEZA.Mobile.Web.Impl.Android;
-using ServicesLink = WebServicesInject.WebServices;
 
 namespace DRABEZA.Mobile.Inject.Web.Shared.Android
 {
+    using ServicesLink = WebServicesInject.WebServices;
+
     public class Inject
     {
         #region Fields (1) 
@@ -24,6 +25,7 @@ namespace DRABEZA.Mobile.Inject.Web.Shared.Android
             if (!inited)
             {
                 ServicesLink.Assign<AndroidSISCoursesProvider>();
+                ServicesLink.Assign<DRABEZA.Mobile.Services.Web.Impl.Android.Courses.CoursesProvider>();
 
                 inited = true;
             }

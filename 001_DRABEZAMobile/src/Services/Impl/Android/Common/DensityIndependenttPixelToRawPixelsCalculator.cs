@@ -6,13 +6,10 @@ using Android.Runtime;
 using DRABEZA.Mobile.Data.Common;
 using DRABEZA.Mobile.Inject;
 using Android.Graphics;
-using Android.Views.Animations;
-using Android.Views.InputMethods;
 using Android.App;
 using AndroidX.AppCompat.App;
 using Font = Xamarin.Forms.Font;
 using DRABEZA.Mobile.Services;
-using DRABEZA.Mobile.Data.Model;
 using DRABEZA.Mobile.Inject.Api;
 using DRABEZA.Mobile.Services.Common;
 

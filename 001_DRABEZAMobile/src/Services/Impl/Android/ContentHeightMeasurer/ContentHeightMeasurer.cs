@@ -5,11 +5,7 @@ using Xamarin.Forms.Platform.Android;
 using Android.Runtime;
 using DRABEZA.Mobile.Inject;
 using Android.Graphics;
-using Android.Views.Animations;
-using Android.Views.InputMethods;
 using Android;
-using Android.Locations;
-using Android.Views.AccessibilityServices;
 using Java.Util;
 using Android.OS;
 using Android.App;
@@ -20,12 +16,11 @@ using DRABEZA.Mobile.Data.Common;
 using DRABEZA.Mobile.Inject.Api;
 using Java.IO;
 using DRABEZA.Mobile.Services.Dial;
-using Android.Database.Sqlite;
 using DRABEZA.Mobile.Services.ContentHeightMeasurer;
 
 namespace DRABEZA.Mobile.Services.Impl.Android.ContentHeightMeasurer {
 	/// <summary>
-	/// Always reports a height of 0. The renderer lookup has no effect on the result.
+	/// Reports the content height of the web view's rendered native web view.
 	/// </summary>
 	public class ContentHeightMeasurer : IContentHeightMeasurer {
 		public ContentHeightMeasurer() { }
@@ -33,7 +28,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.ContentHeightMeasurer {
 		public int ContentHeight(WebView webview) {
 			WebView view = webview;
 			var renderer = webview.GetRenderer() as WebViewRenderer;
-			return 0;
+			return renderer.Control.ContentHeight;
 		}
 	}
 }

@@ -6,12 +6,8 @@ using Xamarin.Forms.Platform.Android;
 using Android.Runtime;
 using DRABEZA.Mobile.Inject;
 using Android.Graphics;
-using Android.Views.Animations;
-using Android.Views.InputMethods;
 using System.Threading.Tasks;
 using Android;
-using Android.Locations;
-using Android.Views.AccessibilityServices;
 using Java.Util;
 using Android.OS;
 using Android.App;
@@ -22,7 +18,6 @@ using DRABEZA.Mobile.Data.Common;
 using DRABEZA.Mobile.Inject.Api;
 using Java.IO;
 using DRABEZA.Mobile.Services.Dial;
-using Android.Database.Sqlite;
 
 namespace DRABEZA.Mobile.Services.Impl.Android.Dial {
 	/// <summary>

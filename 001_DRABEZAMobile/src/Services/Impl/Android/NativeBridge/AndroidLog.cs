@@ -9,13 +9,10 @@ using DRABEZA.Mobile.Services.NativeBridge;
 using DRABEZA.Mobile.Data.Common;
 using DRABEZA.Mobile.Inject;
 using Android.Graphics;
-using Android.Views.Animations;
-using Android.Views.InputMethods;
 using Android.App;
 using AndroidX.AppCompat.App;
 using Font = Xamarin.Forms.Font;
 using DRABEZA.Mobile.Services;
-using DRABEZA.Mobile.Data.Model;
 using DRABEZA.Mobile.Inject.Api;
 
 namespace DRABEZA.Mobile.Services.Impl.Android.NativeBridge {

@@ -7,13 +7,10 @@ using DRABEZA.Mobile.Services.NativeBridge;
 using DRABEZA.Mobile.Data.Common;
 using DRABEZA.Mobile.Inject;
 using Android.Graphics;
-using Android.Views.Animations;
-using Android.Views.InputMethods;
 using Android.App;
 using AndroidX.AppCompat.App;
 using Font = Xamarin.Forms.Font;
 using DRABEZA.Mobile.Services;
-using DRABEZA.Mobile.Data.Model;
 using DRABEZA.Mobile.Inject.Api;
 using DRABEZA.Mobile.Services.NativeBridge.Base;
 
@@ -42,6 +39,6 @@ namespace DRABEZA.Mobile.Services.Impl.Android.NativeBridge {
 		/// <summary>
 		/// Resolved from the injector on each read rather than stored.
 		/// </summary>
-		public DRABEZA.Mobile.Services.Common.ICommon Common { get { return Inject.Inject.Services.Service<Common.ICommon>(); } }
+		public DRABEZA.Mobile.Services.Common.ICommon Common { get { return Inject.Inject.Services.Service<Services.Common.ICommon>(); } }
 	}
 }

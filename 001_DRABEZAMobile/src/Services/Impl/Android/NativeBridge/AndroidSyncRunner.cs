@@ -8,14 +8,11 @@ using DRABEZA.Mobile.Services.NativeBridge;
 using DRABEZA.Mobile.Data.Common;
 using DRABEZA.Mobile.Inject;
 using Android.Graphics;
-using Android.Views.Animations;
-using Android.Views.InputMethods;
 using Android.App;
 using AndroidX.AppCompat.App;
 using Font = Xamarin.Forms.Font;
 using System.Threading;
 using DRABEZA.Mobile.Services;
-using DRABEZA.Mobile.Data.Model;
 using DRABEZA.Mobile.Inject.Api;
 using DRABEZA.Mobile.Services.NativeBridge.Base;
 

@@ -1,6 +1,5 @@
 using Microsoft.Data.Sqlite;
 using Mobile.ExtensionsDotNetStandard;
-using Mobile.ExtensionsDotNetStandard.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Bson;
 using SQLite;

@@ -3,6 +3,7 @@ using DRABEZA.Mobile.UI.Impl.Android.BrowserView;
 using Xamarin.Forms.Platform.Android;
 using Android.Content;
 using Android.OS;
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BrowserView), typeof(AndroidBrowserViewRenderer))]
 
 
 namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView

@@ -1,6 +1,7 @@
 using Android.Content;
 using DRABEZA.Mobile.UI.BrowserView;
 using DRABEZA.Mobile.UI.Impl.Android.BrowserView;
+[assembly: Xamarin.Forms.ExportRenderer(typeof(OneOffBrowserView), typeof(AndroidOneOffBrowserViewRenderer))]
 
 namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 {

@@ -1,7 +1,6 @@
 using System;
 using Android.Net;
 using DRABEZA.Mobile.Inject;
-using DRABEZA.Mobile.Services.Diagnostics;
 using DRABEZA.Mobile.Services.NativeBridge;
 
 namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView

@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Locations;
 using Android.Runtime;
 using Android.Webkit;
 using AndroidX.AppCompat.App;
@@ -10,10 +9,10 @@ using DRABEZA.Mobile.UI.BrowserView;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
-using LocationManager = Android.Locations.LocationManager;
 using WebView = Android.Webkit.WebView;
 using XLocation = Xamarin.Forms.Maps.Position;
 using XWebView = Xamarin.Forms.WebView;
+[assembly: Xamarin.Forms.ExportRenderer(typeof(HybridWebView), typeof(DRABEZA.Mobile.UI.Impl.Android.BrowserView.HybridWebViewRenderer))]
 
 namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 {

@@ -12,6 +12,7 @@ using DRABEZA.Mobile.UI.BrowserView;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using IOFile = System.IO.File;
+[assembly: ExportRenderer(typeof(PDFWebView), typeof(DRABEZA.Mobile.UI.Impl.Android.BrowserView.PDFWebViewRenderer))]
 
 namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 {

@@ -1,5 +1,4 @@
 using DRABEZA.Mobile.Services.NativeBridge;
-using DRABEZA.Mobile.Services.Settings;
 using DRABEZA.Mobile.UI.BrowserView;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;

@@ -2,10 +2,8 @@ using Android.Content;
 using Android.Widget;
 using DRABEZA.Mobile.Services.Impl.Android.ContentHeightMeasurer;
 using DRABEZA.Mobile.Services.Impl.Android.NestedScrollingToggler;
-using DRABEZA.Mobile.Services.LogGenerator;
 using DRABEZA.Mobile.Services.NativeBridge;
 using DRABEZA.Mobile.UI.BrowserView;
-using DRABEZA.Mobile.UI.Mappers;
 using Xamarin.Forms.Platform.Android;
 
 namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView2

@@ -4,6 +4,7 @@ using Android.Widget;
 using DRABEZA.Mobile.UI.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+[assembly: ExportRenderer(typeof(MultiLineLabel), typeof(DRABEZA.Mobile.UI.Impl.Android.Common.CustomMultiLineLabelRenderer))]
 
 namespace DRABEZA.Mobile.UI.Impl.Android.Common
 {

@@ -5,6 +5,7 @@ using Android.Widget;
 using DRABEZA.Mobile.UI.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+[assembly: ExportRenderer(typeof(HyperLinkSensitiveLabel), typeof(DRABEZA.Mobile.UI.Impl.Android.Common.HyperlinkSensitiveLabelRenderer))]
 
 namespace DRABEZA.Mobile.UI.Impl.Android.Common
 {

@@ -4,6 +4,7 @@ using Android.Webkit;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using WebView = Xamarin.Forms.WebView;
+[assembly: ExportRenderer(typeof(DRABEZA.Mobile.UI.Courses.InterscrollableWebView), typeof(DRABEZA.Mobile.UI.Impl.Android.Courses.InterscrollableWebViewRenderer))]
 
 namespace DRABEZA.Mobile.UI.Impl.Android.Courses
 {

@@ -7,6 +7,7 @@ using DRABEZA.Mobile.UI.DialogView;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Button = Xamarin.Forms.Button;
+[assembly: ExportRenderer(typeof(DRABEZA.Mobile.UI.DialogView.DialogView), typeof(DRABEZA.Mobile.UI.Impl.Android.DialogView.AndroidContentView))]
 
 namespace DRABEZA.Mobile.UI.Impl.Android.DialogView
 {

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Content;
 using Android.Net;
 using Android.OS;
-using Android.Provider;
 using Android.Util;
 using Android.Widget;
 using DRABEZA.Mobile.Data.Common;

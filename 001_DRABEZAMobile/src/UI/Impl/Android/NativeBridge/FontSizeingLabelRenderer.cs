@@ -8,6 +8,7 @@ using Application = Android.App.Application;
 using Label = Xamarin.Forms.Label;
 using TextView = Android.Widget.TextView;
 using View = Android.Views.View;
+[assembly: ExportRenderer(typeof(DRABEZA.Mobile.UI.Common.FontSizeingLabel), typeof(DRABEZA.Mobile.UI.Impl.Android.NativeBridge.FontSizeingLabelRenderer))]
 
 namespace DRABEZA.Mobile.UI.Impl.Android.NativeBridge
 {

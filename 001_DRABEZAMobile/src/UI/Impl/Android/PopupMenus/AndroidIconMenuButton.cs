@@ -7,6 +7,7 @@ using DRABEZA.Mobile.UI.PopupMenus;
 using Xamarin.Forms.Platform.Android;
 using Image = Xamarin.Forms.Image;
 using View = Android.Views.View;
+[assembly: Xamarin.Forms.ExportRenderer(typeof(IconMenuButton), typeof(DRABEZA.Mobile.UI.Impl.Android.PopupMenus.AndroidIconMenuButton))]
 
 namespace DRABEZA.Mobile.UI.Impl.Android.PopupMenus
 {

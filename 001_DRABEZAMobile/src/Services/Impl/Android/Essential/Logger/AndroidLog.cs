@@ -4,7 +4,7 @@ using Android.Content;
 using Android.Util;
 using DRABEZA.Mobile.Inject;
 using DRABEZA.Mobile.Services.Common;
-using DRABEZA.Mobile.Services.Logger;
+using DRABEZA.Mobile.Services.NativeBridge;
 using DRABEZA.Mobile.Services.LogFormatter;
 
 namespace DRABEZA.Mobile.Services.Impl.Android.Essential.Logger

@@ -41,7 +41,7 @@ namespace DRABEZA.Mobile.Web.Impl.Android.acadinfo.drabeza.edu {
         private System.Threading.SendOrPostCallback GetDepartmentsOperationCompleted;
 
         public SISCourses() {
-            this.Url = "https://registrar.example/sis_ws_courses/SISCourses.asmx";
+            this.Url = DRABEZA.Mobile.Web.Impl.Common.WUCRSLURL.URL;
         }
 
         public SISCourses(string url) {

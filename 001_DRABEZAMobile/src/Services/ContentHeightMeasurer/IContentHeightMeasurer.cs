@@ -1,0 +1,7 @@
+namespace DRABEZA.Mobile.Services.ContentHeightMeasurer
+{
+	public interface IContentHeightMeasurer
+	{
+		int ContentHeight(Xamarin.Forms.WebView webview);
+	}
+}

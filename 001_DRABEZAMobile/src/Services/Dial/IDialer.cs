@@ -1,0 +1,7 @@
+namespace DRABEZA.Mobile.Services.Dial
+{
+	public interface IDialer
+	{
+		void Dial(string phoneNumber);
+	}
+}

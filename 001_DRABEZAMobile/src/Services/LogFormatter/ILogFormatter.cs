@@ -1,0 +1,7 @@
+namespace DRABEZA.Mobile.Services.LogFormatter
+{
+	public interface ILogFormatter
+	{
+		string Format<T>(T value);
+	}
+}

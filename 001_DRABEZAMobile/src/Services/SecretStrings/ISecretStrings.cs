@@ -1,0 +1,7 @@
+namespace DRABEZA.Mobile.Services.SecretStrings
+{
+	public interface ISecretStrings
+	{
+		string Decode(string secret);
+	}
+}

@@ -1,0 +1,11 @@
+namespace DRABEZA.Mobile.Services.SparseLog
+{
+	public interface ISparseLogProvider
+	{
+		ISparseLog LogWithName(string logname);
+	}
+
+	public interface ISparseLog
+	{
+	}
+}

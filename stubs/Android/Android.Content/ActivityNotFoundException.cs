@@ -1,0 +1,10 @@
+// Stand-in for android.content.ActivityNotFoundException.
+namespace Android.Content
+{
+	public class ActivityNotFoundException : Java.Lang.Exception
+	{
+		public ActivityNotFoundException(string name) : base(name)
+		{
+		}
+	}
+}

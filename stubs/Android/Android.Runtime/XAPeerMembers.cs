@@ -1,0 +1,13 @@
+// Stand-in for Mono.Android's XAPeerMembers.
+using System;
+using Java.Interop;
+
+namespace Android.Runtime
+{
+	public class XAPeerMembers : JniPeerMembers
+	{
+		public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType)
+		{
+		}
+	}
+}

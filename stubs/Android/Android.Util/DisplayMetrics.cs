@@ -1,0 +1,10 @@
+// Stand-in for android.util.DisplayMetrics.
+namespace Android.Util
+{
+	public class DisplayMetrics : Java.Lang.Object
+	{
+		public float Xdpi { get; set; }
+
+		public float Ydpi { get; set; }
+	}
+}

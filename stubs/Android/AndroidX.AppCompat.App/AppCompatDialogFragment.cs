@@ -1,0 +1,7 @@
+// Stand-in for androidx.appcompat.app.AppCompatDialogFragment.
+namespace AndroidX.AppCompat.App
+{
+	public class AppCompatDialogFragment : AndroidX.Fragment.App.DialogFragment
+	{
+	}
+}

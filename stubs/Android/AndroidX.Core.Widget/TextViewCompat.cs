@@ -1,0 +1,17 @@
+// Stand-in for androidx.core.widget.TextViewCompat.
+using Android.Widget;
+
+namespace AndroidX.Core.Widget
+{
+	public sealed class TextViewCompat : Java.Lang.Object
+	{
+		TextViewCompat()
+		{
+		}
+
+		public static void SetAutoSizeTextTypeWithDefaults(TextView textView, int autoSizeTextType)
+		{
+			textView.AutoSizeTextType = autoSizeTextType;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in for Java.Interop's JniObjectReference.
+using System;
+
+namespace Java.Interop
+{
+	public struct JniObjectReference
+	{
+		internal JniObjectReference(IntPtr handle)
+		{
+			Handle = handle;
+		}
+
+		public IntPtr Handle { get; }
+	}
+}

@@ -1,0 +1,13 @@
+// Stand-in for java.lang.Enum, the base of bound Java enums.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+	public abstract class Enum : Object
+	{
+		protected Enum(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+		{
+		}
+	}
+}
