@@ -61,7 +61,8 @@ namespace SISCourses
 		/// <summary>The address to give the client (any path on the port is answered).</summary>
 		public string Url { get; }
 
-		/// <summary>Starts serving; port 0 picks a free port. The data file defaults to courses.xml beside this assembly.</summary>
+		/// <summary>Starts serving; port 0 picks a free port. The data file defaults to courses.xml beside this assembly
+		/// (its original place, also when a test runner shadow-copies it).</summary>
 		public static CourseService Start(int port, string token, string password, string dataFile = null)
 		{
 			if (port == 0)
@@ -71,7 +72,7 @@ namespace SISCourses
 				port = ((IPEndPoint)probe.LocalEndpoint).Port;
 				probe.Stop();
 			}
-			dataFile = dataFile ?? Path.Combine(Path.GetDirectoryName(typeof(CourseService).Assembly.Location), "courses.xml");
+			dataFile = dataFile ?? Path.Combine(Path.GetDirectoryName(new Uri(typeof(CourseService).Assembly.CodeBase).LocalPath), "courses.xml");
 			var service = new CourseService(port, token, password, XElement.Load(dataFile));
 			service.listener.Start();
 			new Thread(service.Serve) { IsBackground = true, Name = "SISCourses" }.Start();

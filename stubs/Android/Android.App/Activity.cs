@@ -26,9 +26,25 @@ namespace Android.App
 				Shadows.ShadowLooper.Post(action);
 		}
 
-		public void RequestPermissions(string[] permissions, int requestCode) => throw new NotImplementedException();
+		/// <summary>Answered later on the main looper by the user's answer (Shadows.ShadowPermissions) through OnRequestPermissionsResult.</summary>
+		public void RequestPermissions(string[] permissions, int requestCode) => Shadows.ShadowPermissions.Request(this, permissions, requestCode);
 
-		public void Finish() => throw new NotImplementedException();
+		/// <summary>Ends the activity: stopped when it is in the foreground; one finished in OnCreate never starts.</summary>
+		public void Finish()
+		{
+			Finishing = true;
+			Shadows.ShadowApplication.Finished(this);
+		}
+
+		internal bool Finishing;
+
+		internal void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+
+		internal void PerformStart() => OnStart();
+
+		internal void PerformResume() => OnResume();
+
+		internal void PerformStop() => OnStop();
 
 		protected virtual void OnCreate(Bundle savedInstanceState)
 		{

@@ -1,19 +1,24 @@
-// Stand-in for android.app.PendingIntent; its behaviour comes with the push issue.
-using System;
+// Stand-in for android.app.PendingIntent: an intent the system sends later on the app's behalf (a notification's content intent).
 using Android.Content;
 
 namespace Android.App
 {
 	public sealed class PendingIntent : Java.Lang.Object
 	{
-		internal PendingIntent()
+		internal readonly Intent Intent;
+
+		PendingIntent(Intent intent)
 		{
+			Intent = intent;
 		}
 
-		public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => throw new NotImplementedException();
+		public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent);
+
+		/// <summary>Starts the intent's activity as the system does on a tap (posted to the main looper).</summary>
+		internal void Send() => Shadows.ShadowContextImpl.Instance.StartActivity(Intent);
 	}
 
-	[Flags]
+	[System.Flags]
 	public enum PendingIntentFlags
 	{
 	}

@@ -29,7 +29,7 @@ namespace Android.Content
 
 		public abstract void StartActivity(Intent intent);
 
-		public Java.Lang.Object GetSystemService(Java.Lang.Class serviceClass) => throw new NotImplementedException();
+		public abstract Java.Lang.Object GetSystemService(Java.Lang.Class serviceClass);
 	}
 
 	public partial class ContextWrapper
@@ -55,6 +55,8 @@ namespace Android.Content
 		public override Permission CheckSelfPermission(string permission) => BaseContext.CheckSelfPermission(permission);
 
 		public override void StartActivity(Intent intent) => BaseContext.StartActivity(intent);
+
+		public override Java.Lang.Object GetSystemService(Java.Lang.Class serviceClass) => BaseContext.GetSystemService(serviceClass);
 	}
 
 	public enum FileCreationMode

@@ -1,4 +1,4 @@
-// Stand-in for android.widget.Button.
+// Stand-in for android.widget.Button; PerformClick (android.view.View's) acts as the user's tap.
 using Android.Content;
 
 namespace Android.Widget
@@ -7,6 +7,13 @@ namespace Android.Widget
 	{
 		public Button(Context context) : base(context)
 		{
+		}
+
+		/// <summary>Calls the click listener; true when there was one.</summary>
+		public virtual bool PerformClick()
+		{
+			ClickListener?.OnClick(this);
+			return ClickListener != null;
 		}
 	}
 }

@@ -21,6 +21,15 @@ namespace Android.Widget
 			Listener = onDateChangedListener;
 		}
 
+		/// <summary>The user picks a date: a new one is shown and told to the listener.</summary>
+		public virtual void UpdateDate(int year, int month, int dayOfMonth)
+		{
+			if (year == Year && month == Month && dayOfMonth == DayOfMonth)
+				return;
+			Init(year, month, dayOfMonth, Listener);
+			Listener?.OnDateChanged(this, year, month, dayOfMonth);
+		}
+
 		public interface IOnDateChangedListener : IJavaObject
 		{
 			void OnDateChanged(DatePicker view, int year, int monthOfYear, int dayOfMonth);

@@ -1,24 +1,14 @@
-// Stand-in for androidx.appcompat.app.AlertDialog and its Builder: the builder's settings are kept on the dialog.
+// Stand-in for androidx.appcompat.app.AlertDialog and its Builder: the builder's settings go on the dialog (see Android.App.Dialog).
 using System;
 using System.Collections.Generic;
+using Android.App;
 using Android.Content;
 using Android.Widget;
 
 namespace AndroidX.AppCompat.App
 {
-	public class AlertDialog : Android.App.Dialog
+	public class AlertDialog : Dialog
 	{
-		/// <summary>Android's button ids: positive -1, negative -2, neutral -3.</summary>
-		internal const int Positive = -1, Negative = -2, Neutral = -3;
-
-		internal string Title, Message;
-		internal int Icon;
-		internal bool Cancelable = true;
-		internal string[] Items;
-		internal IDialogInterfaceOnClickListener ItemsListener;
-		internal Android.Views.View CustomView;
-		internal readonly Dictionary<int, (string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons = new Dictionary<int, (string, EventHandler<DialogClickEventArgs>)>();
-
 		internal AlertDialog(Context context) : base(context)
 		{
 		}
@@ -26,14 +16,14 @@ namespace AndroidX.AppCompat.App
 		public class Builder : Java.Lang.Object
 		{
 			readonly Context context;
-			readonly List<Action<AlertDialog>> steps = new List<Action<AlertDialog>>();
+			readonly List<Action<Dialog>> steps = new List<Action<Dialog>>();
 
 			public Builder(Context context)
 			{
 				this.context = context;
 			}
 
-			Builder Step(Action<AlertDialog> step)
+			Builder Step(Action<Dialog> step)
 			{
 				steps.Add(step);
 				return this;
@@ -43,21 +33,21 @@ namespace AndroidX.AppCompat.App
 
 			public Builder SetMessage(string message) => Step(d => d.Message = message);
 
-			public Builder SetIcon(int iconId) => Step(d => d.Icon = iconId);
+			public Builder SetIcon(int iconId) => this;
 
 			public Builder SetCancelable(bool cancelable) => Step(d => d.Cancelable = cancelable);
 
-			public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => Step(d => d.Buttons[Neutral] = (TextView.FrameworkText(textId), handler));
+			public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => Step(d => d.Buttons[Neutral] = (TextView.FrameworkText(textId), OnClick(handler)));
 
-			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Step(d => d.Buttons[Positive] = (text, handler));
+			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Step(d => d.Buttons[Positive] = (text, OnClick(handler)));
 
-			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => Step(d => d.Buttons[Negative] = (text, handler));
+			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => Step(d => d.Buttons[Negative] = (text, OnClick(handler)));
 
 			public Builder SetItems(string[] items, IDialogInterfaceOnClickListener handler) => Step(d => { d.Items = items; d.ItemsListener = handler; });
 
 			public Builder SetOnCancelListener(IDialogInterfaceOnCancelListener onCancelListener) => Step(d => d.SetOnCancelListener(onCancelListener));
 
-			public Builder SetView(Android.Views.View view) => Step(d => d.CustomView = view);
+			public Builder SetView(Android.Views.View view) => Step(d => d.ContentView = view);
 
 			public AlertDialog Create()
 			{

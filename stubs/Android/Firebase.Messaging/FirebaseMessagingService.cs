@@ -1,4 +1,4 @@
-// Stand-in for Firebase Cloud Messaging's service; delivery comes with the push issue.
+// Stand-in for Firebase Cloud Messaging's service; the host delivers messages and new tokens to it (Shadows.ShadowFirebase).
 namespace Firebase.Messaging
 {
 	public class FirebaseMessagingService : Android.App.Service

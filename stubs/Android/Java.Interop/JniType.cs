@@ -1,10 +1,15 @@
-// Stand-in for Java.Interop's JniType.
+// Stand-in for Java.Interop's JniType: a Java class, named by a reference that lives as long as the process.
 using System;
 
 namespace Java.Interop
 {
 	public sealed class JniType
 	{
-		public JniObjectReference PeerReference => throw new NotImplementedException();
+		internal JniType(IntPtr handle)
+		{
+			PeerReference = new JniObjectReference(handle);
+		}
+
+		public JniObjectReference PeerReference { get; }
 	}
 }

@@ -9,5 +9,8 @@ namespace Java.Lang
 		protected Enum(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
 		{
 		}
+
+		/// <summary>The Java toString() of the constant (its name).</summary>
+		public override string ToString() => (string)Jvm.Vm.Call((Jvm.JObject)Jvm.Vm.Value(Handle), "toString.()Ljava/lang/String;");
 	}
 }

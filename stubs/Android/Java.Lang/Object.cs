@@ -9,11 +9,12 @@ namespace Java.Lang
 	{
 		public Object()
 		{
+			SetHandle(Jvm.Vm.NewRef(new Jvm.JObject(Jvm.Vm.ClassOf(GetType()))), JniHandleOwnership.TransferLocalRef);
 		}
 
 		protected Object(IntPtr javaReference, JniHandleOwnership transfer)
 		{
-			Handle = javaReference;
+			SetHandle(javaReference, transfer);
 		}
 
 		public IntPtr Handle { get; private set; }

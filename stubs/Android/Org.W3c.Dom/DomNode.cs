@@ -1,4 +1,4 @@
-// Stand-in implementation of the W3C DOM interfaces over System.Xml nodes.
+// Stand-in for the org.w3c.dom implementation: the W3C DOM interfaces over System.Xml nodes.
 using System.Xml;
 
 namespace Org.W3c.Dom

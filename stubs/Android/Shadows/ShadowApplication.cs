@@ -4,7 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml;
+using Android.App;
 using Android.Content;
+using Android.Runtime;
 
 namespace Shadows
 {
@@ -39,7 +41,84 @@ namespace Shadows
 				Android.App.Application.current = app;
 		}
 
-		internal static string AppDirectory => Path.GetDirectoryName(AppAssembly?.Location) ?? AppDomain.CurrentDomain.BaseDirectory;
+		/// <summary>The activity shown last (null before the first start or after Stop).</summary>
+		public static Activity Foreground { get; private set; }
+
+		/// <summary>Starts the app process on the calling thread (now the main thread): creates the app's [Application] class, attaches it and runs OnCreate.</summary>
+		public static Android.App.Application Start(Assembly app)
+		{
+			AppAssembly = app;
+			ShadowLooper.PrepareMainLooper();
+			var application = (Android.App.Application)Create(Components<ApplicationAttribute>().Single());
+			Attach(application);
+			Step(application, "OnCreate", application.OnCreate);
+			return application;
+		}
+
+		/// <summary>Starts the app's [Activity(MainLauncher = true)] activity.</summary>
+		public static Activity LaunchMain() => StartActivity(Components<ActivityAttribute>().First(t => t.GetCustomAttribute<ActivityAttribute>().MainLauncher));
+
+		/// <summary>Creates the activity, gives it the intent (an empty one when none), runs OnCreate(null), OnStart, OnResume; it becomes the foreground activity and the previous one gets OnStop.</summary>
+		public static Activity StartActivity(Type activityType, Intent intent = null)
+		{
+			var activity = (Activity)Activator.CreateInstance(activityType);
+			Attach(activity);
+			activity.Intent = intent ?? new Intent();
+			Step(activity, "OnCreate", () => activity.PerformCreate(null));
+			if (activity.Finishing)
+				return activity;
+			Step(activity, "OnStart", activity.PerformStart);
+			Step(activity, "OnResume", activity.PerformResume);
+			var previous = Foreground;
+			Foreground = activity;
+			if (previous != null && !previous.Finishing)
+				Step(previous, "OnStop", previous.PerformStop);
+			return activity;
+		}
+
+		/// <summary>Creates an app service (its parameterless or (IntPtr, JniHandleOwnership) constructor), attaches it and runs OnCreate.</summary>
+		public static Service StartService(Type serviceType)
+		{
+			var service = (Service)Create(serviceType);
+			Attach(service);
+			Step(service, "OnCreate", service.OnCreate);
+			return service;
+		}
+
+		/// <summary>Runs OnStop on the foreground activity (the user leaves the app).</summary>
+		public static void Stop()
+		{
+			var activity = Foreground;
+			Foreground = null;
+			if (activity != null)
+				Step(activity, "OnStop", activity.PerformStop);
+		}
+
+		/// <summary>The app's classes carrying the manifest attribute T ([Application], [Activity], [Service]).</summary>
+		public static Type[] Components<T>() where T : Attribute => Types(AppAssembly).Where(t => t.IsDefined(typeof(T), false)).ToArray();
+
+		internal static void Finished(Activity activity)
+		{
+			if (activity == Foreground)
+				Stop();
+		}
+
+		static object Create(Type type)
+		{
+			var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null);
+			return ctor != null ? ctor.Invoke(new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }) : Activator.CreateInstance(type, true);
+		}
+
+		static void Step(object component, string callback, Action run)
+		{
+			var type = component.GetType();
+			var name = type.IsGenericType ? type.Name.Split('`')[0] + "<" + string.Join(",", type.GetGenericArguments().Select(a => a.Name)) + ">" : type.Name;
+			Console.WriteLine("[host] " + name + "." + callback);
+			run();
+		}
+
+		/// <summary>The app assembly's own folder (its CodeBase: a test runner's shadow copy lacks the manifest, resources and assets).</summary>
+		internal static string AppDirectory => AppAssembly == null ? AppDomain.CurrentDomain.BaseDirectory : Path.GetDirectoryName(new Uri(AppAssembly.CodeBase).LocalPath);
 
 		internal static XmlElement Manifest
 		{

@@ -30,11 +30,24 @@ namespace Shadows
 
 		public override PackageManager PackageManager => packageManager;
 
+		/// <summary>The system services by class: the notification manager; null for others.</summary>
+		public override Java.Lang.Object GetSystemService(Java.Lang.Class serviceClass) => serviceClass.Type == typeof(Android.App.NotificationManager) ? Android.App.NotificationManager.Instance : null;
+
 		public override string PackageName => ShadowApplication.Manifest.GetAttribute("package");
 
-		public override Permission CheckSelfPermission(string permission) => throw new NotImplementedException();
+		public override Permission CheckSelfPermission(string permission) => ShadowPermissions.Check(permission);
 
-		public override void StartActivity(Intent intent) => throw new NotImplementedException();
+		/// <summary>An explicit intent starts its activity on the main looper (as Android does, after the caller returns); others are resolved as implicit ones.</summary>
+		public override void StartActivity(Intent intent)
+		{
+			if (intent.Component != null)
+				ShadowLooper.Post(() => ShadowApplication.StartActivity(intent.Component, intent));
+			else
+				StartImplicit(intent);
+		}
+
+		/// <summary>Implicit intents: ACTION_VIEW with a handler for the URI's scheme (ShadowIntents), else ActivityNotFoundException.</summary>
+		static void StartImplicit(Intent intent) => ShadowIntents.Start(intent);
 
 		static Java.IO.File Dir(string name)
 		{

@@ -1,4 +1,4 @@
-// Stand-in logcat: the lines android.util.Log wrote, as "D/tag: message".
+// Stand-in logcat: the lines android.util.Log wrote, as "D/tag: message", kept and printed as "[logcat] D/tag: message".
 using System.Collections.Generic;
 
 namespace Shadows
@@ -25,6 +25,7 @@ namespace Shadows
 		internal static int Write(char priority, string tag, string msg)
 		{
 			var line = priority + "/" + tag + ": " + msg;
+			System.Console.WriteLine("[logcat] " + line);
 			lock (lines)
 				lines.Add(line);
 			return line.Length;

@@ -4,6 +4,7 @@ namespace UrbanAirship
 	public class UAirship : Java.Lang.Object
 	{
 		internal static UAirship shared;
+		internal static bool takingOff;
 
 		internal UAirship()
 		{

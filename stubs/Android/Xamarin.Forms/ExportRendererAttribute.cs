@@ -8,6 +8,10 @@ namespace Xamarin.Forms
 	{
 		public ExportRendererAttribute(Type handler, Type target) : base(handler, target)
 		{
+			Element = handler;
 		}
+
+		/// <summary>The element type rendered (the first argument, as Forms names it "handler").</summary>
+		internal readonly Type Element;
 	}
 }

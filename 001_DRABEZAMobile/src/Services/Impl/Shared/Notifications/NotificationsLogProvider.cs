@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading.Tasks;
 using DRABEZA.Mobile.Inject;
 using DRABEZA.Mobile.Services.LocalFiles;
-using DRABEZA.Mobile.Services.NativeBridge;
 using DRABEZA.Mobile.Services.Notifications;
 using Newtonsoft.Json;
 
@@ -27,18 +26,6 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Notifications {
 					File.AppendAllText(path, line + "\n");
 				}
 			});
-		}
-	}
-
-	public class NotificationResponseHook : INotificationResponseHook {
-		public void DidRespondToNotification() {
-			const string message = "The app was opened from a notification.";
-			var log = this.InjectService<ILog>();
-			if (log != null) {
-				log.log(message);
-			} else {
-				Console.WriteLine(message);
-			}
 		}
 	}
 }
