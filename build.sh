@@ -6,5 +6,6 @@ if ! command -v mono >/dev/null || ! ls /usr/lib/*-linux-gnu/libsqlite3.so >/dev
 	apt-get update -qq
 	DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete libsqlite3-dev >/dev/null
 fi
+[ -d 001_DRABEZAMobile/node_modules ] || npm install --prefix 001_DRABEZAMobile --no-audit --no-fund
 dotnet build DRABEZAMobile.sln -nologo -v q
 dotnet test tests/DRABEZAMobile.Tests --no-build -nologo "$@"

@@ -9,6 +9,7 @@ app=001_DRABEZAMobile/bin/Debug/net48/DRABEZAMobile.dll
 stamp=stubs/AndroidHost/obj/start.stamp
 if [ ! -f "$host" ] || [ ! -f "$app" ] || [ ! -f "$stamp" ] || [ -n "$(find 001_DRABEZAMobile 002_ComFlurryAndroid stubs/Android stubs/AndroidHost \
 	-newer "$stamp" -type f ! -path '*/bin/*' ! -path '*/obj/*' -print -quit)" ]; then
+	[ -d 001_DRABEZAMobile/node_modules ] || npm install --prefix 001_DRABEZAMobile --no-audit --no-fund >/dev/null
 	out=$(dotnet build DRABEZAMobile.sln -nologo -v q 2>&1) || { echo "$out" >&2; exit 1; }
 	touch "$stamp"
 fi

@@ -38,9 +38,8 @@ namespace DRABEZAMobile.Tests
 					insert.ExecuteNonQuery();
 				}
 			}
-			// The order of Application.OnCreate: the shared services first, then the Android ones.
-			DRABEZA.Mobile.Inject.Shared.SharedInject.Init();
-			DRABEZA.Mobile.Inject.Android.AndroidInject.Init();
+			// The app's modules register the factory and the log its errors go to.
+			TestApp.Start();
 			connection = DRABEZA.Mobile.Inject.Inject.Services.Service<IConnectionFactory>().CreateSqliteConnection(path);
 		}
 

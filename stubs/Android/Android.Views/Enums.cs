@@ -6,7 +6,9 @@ namespace Android.Views
 	[Flags]
 	public enum MotionEventActions
 	{
+		Down = 0,
 		Up = 1,
+		Mask = 255,
 	}
 
 	[Flags]

@@ -1,14 +1,19 @@
-// Stand-in for android.view.MotionEvent: the action of a touch.
+// Stand-in for android.view.MotionEvent: the action of a touch (its time and place are not kept).
 namespace Android.Views
 {
 	public sealed class MotionEvent : Java.Lang.Object
 	{
-		internal MotionEvent()
+		MotionEvent()
 		{
 		}
 
-		public MotionEventActions Action { get; internal set; }
+		public MotionEventActions Action { get; private set; }
 
-		public MotionEventActions ActionMasked { get; internal set; }
+		public MotionEventActions ActionMasked => Action & MotionEventActions.Mask;
+
+		public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
+		{
+			return new MotionEvent { Action = action };
+		}
 	}
 }

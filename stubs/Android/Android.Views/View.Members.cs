@@ -1,4 +1,4 @@
-// Stand-in for android.view.View and ViewGroup members: parent, listeners, scroll settings, children, layout params.
+// Stand-in for android.view.View and ViewGroup members: parent, listeners, touch dispatch, scroll settings, children, layout params.
 using System.Collections.Generic;
 using Android.Content.Res;
 using Android.Runtime;
@@ -34,6 +34,12 @@ namespace Android.Views
 
 		protected virtual void InitializeScrollbars(TypedArray a)
 		{
+		}
+
+		/// <summary>Hands the touch to the touch listener; true when it consumed it.</summary>
+		public virtual bool DispatchTouchEvent(MotionEvent e)
+		{
+			return TouchListener != null && TouchListener.OnTouch(this, e);
 		}
 
 		public interface IOnClickListener : IJavaObject

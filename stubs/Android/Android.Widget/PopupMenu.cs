@@ -1,4 +1,4 @@
-// Stand-in for android.widget.PopupMenu: a menu of items anchored to a view.
+// Stand-in for android.widget.PopupMenu: a menu of items anchored to a view; Show prints it as "[popup] ..." (Shadows.ShadowPopupMenu).
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
@@ -9,7 +9,6 @@ namespace Android.Widget
 	{
 		internal readonly View Anchor;
 		internal IOnMenuItemClickListener Listener;
-		internal bool Shown;
 
 		public PopupMenu(Context context, View anchor)
 		{
@@ -25,7 +24,7 @@ namespace Android.Widget
 
 		public void Show()
 		{
-			Shown = true;
+			Shadows.ShadowPopupMenu.Shown(this);
 		}
 
 		public interface IOnMenuItemClickListener : IJavaObject

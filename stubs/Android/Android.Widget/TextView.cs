@@ -1,4 +1,4 @@
-// Stand-in for android.widget.TextView: text and its display settings as plain state.
+// Stand-in for android.widget.TextView: text and its display settings as plain state, read through Android's getters.
 using Android.Content;
 using Android.Graphics;
 using Android.Text.Util;
@@ -9,12 +9,8 @@ namespace Android.Widget
 {
 	public class TextView : View
 	{
-		internal ComplexUnitType TextSizeUnit;
-		internal float TextSize;
-		internal Color TextColor;
-		internal bool SingleLine;
-		internal int Lines = -1;
 		internal int AutoSizeTextType;
+		Color textColor;
 
 		public TextView(Context context) : base(context)
 		{
@@ -23,6 +19,17 @@ namespace Android.Widget
 		public virtual string Text { get; set; }
 
 		public virtual MatchOptions AutoLinkMask { get; set; }
+
+		/// <summary>In pixels: a dip is Xdpi / 160 of them.</summary>
+		public virtual float TextSize { get; private set; }
+
+		public virtual int CurrentTextColor => textColor;
+
+		public virtual bool IsSingleLine { get; private set; }
+
+		public virtual int MinLines { get; private set; }
+
+		public virtual int MaxLines { get; private set; } = int.MaxValue;
 
 		public void SetText(int resid)
 		{
@@ -36,23 +43,27 @@ namespace Android.Widget
 
 		public virtual void SetTextSize(ComplexUnitType unit, float size)
 		{
-			TextSizeUnit = unit;
-			TextSize = size;
+			TextSize = unit == ComplexUnitType.Dip ? size * Context.Resources.DisplayMetrics.Xdpi / 160 : size;
 		}
 
 		public virtual void SetTextColor(Color color)
 		{
-			TextColor = color;
+			textColor = color;
 		}
 
+		/// <summary>Single line shows one line; turning it off lifts the line limit.</summary>
 		public virtual void SetSingleLine(bool singleLine)
 		{
-			SingleLine = singleLine;
+			IsSingleLine = singleLine;
+			if (singleLine)
+				SetLines(1);
+			else
+				MaxLines = int.MaxValue;
 		}
 
 		public virtual void SetLines(int lines)
 		{
-			Lines = lines;
+			MinLines = MaxLines = lines;
 		}
 
 		/// <summary>The text of a framework string resource id (the only ones the app sets by id).</summary>

@@ -13,5 +13,11 @@ namespace AndroidX.Core.Widget
 		{
 			textView.AutoSizeTextType = autoSizeTextType;
 		}
+
+		/// <summary>0 none, 1 uniform.</summary>
+		public static int GetAutoSizeTextType(TextView textView)
+		{
+			return textView.AutoSizeTextType;
+		}
 	}
 }

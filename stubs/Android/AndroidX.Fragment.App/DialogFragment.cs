@@ -1,4 +1,4 @@
-// Stand-in for androidx.fragment.app.DialogFragment: Show creates the dialog, puts the fragment's view in it and shows it.
+// Stand-in for androidx.fragment.app.DialogFragment: Show (a posted transaction) creates the dialog, puts the fragment's view in it and shows it.
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -20,14 +20,18 @@ namespace AndroidX.Fragment.App
 			return new Dialog(Context);
 		}
 
+		/// <summary>Commits the fragment as Android does: on the main looper, after the caller returns.</summary>
 		public void Show(FragmentManager manager, string tag)
 		{
-			Context = manager.Activity;
-			var dialog = OnCreateDialog(null);
-			var view = OnCreateView(null, null, null);
-			if (view != null)
-				dialog.SetContentView(view);
-			dialog.Show();
+			Shadows.ShadowLooper.Post(() =>
+			{
+				Context = manager.Activity;
+				var dialog = OnCreateDialog(null);
+				var view = OnCreateView(null, null, null);
+				if (view != null)
+					dialog.SetContentView(view);
+				dialog.Show();
+			});
 		}
 	}
 }
