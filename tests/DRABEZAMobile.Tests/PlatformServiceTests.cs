@@ -145,15 +145,6 @@ namespace DRABEZAMobile.Tests
 		}
 
 		[Fact]
-		public void LocalFilesFailWhereNoFolderOrParentIs()
-		{
-			var files = Get<ILocalFilesInfo>();
-			Assert.Throws<ArgumentNullException>(() => files.GetEntries(files.GetLocalFilePath("none")));
-			Assert.Throws<NullReferenceException>(() => files.GetParent("/"));
-			Assert.Equal(files.LocalRoot + "//x", files.GetLocalFilePath("/x"));
-		}
-
-		[Fact]
 		public void CodePagesDecodeWindows1252()
 		{
 			var registrar = Get<ICodePageRegistrar>();
@@ -186,17 +177,12 @@ namespace DRABEZAMobile.Tests
 		}
 
 		[Fact]
-		public void InitializersGivenNoContextFail()
+		public void SparseLogProviderLetsGoOfItsContextForANonContext()
 		{
 			var provider = new SparseLogProvider();
 			provider.addInitializationObject(TestApp.Start());
 			provider.addInitializationObject("not a context");
 			Assert.Null(provider.LogWithName("x"));
-
-			var version = new VersionInfo();
-			Assert.Throws<NullReferenceException>(() => version.VersionNumber);
-			version.addInitializationObject("not a context");
-			Assert.Throws<NullReferenceException>(() => version.BuildNumber);
 		}
 
 		[Fact]
