@@ -55,25 +55,6 @@ namespace DRABEZAMobile.Tests
 			return done.Task.Result;
 		}
 
-		/// <summary>Serves Xml to one request on a free 127.0.0.1 port.</summary>
-		static HttpListener Serve(out string url)
-		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-			probe.Stop();
-			var listener = new HttpListener();
-			listener.Prefixes.Add(url);
-			listener.Start();
-			listener.GetContextAsync().ContinueWith(t =>
-			{
-				var bytes = Encoding.UTF8.GetBytes(Xml);
-				t.Result.Response.OutputStream.Write(bytes, 0, bytes.Length);
-				t.Result.Response.Close();
-			});
-			return listener;
-		}
-
 		[Fact]
 		public async Task XmlParserReadsEverySourceAndWalksTheTree()
 		{
@@ -88,7 +69,7 @@ namespace DRABEZAMobile.Tests
 				await factory.CreateParserForPath(path),
 				await factory.CreateParserForStream(new MemoryStream(Encoding.UTF8.GetBytes(Xml))),
 			};
-			using (Serve(out var url))
+			using (LocalServer.Serve("", "text/xml", out var url, Xml))
 				parsers.Add(await factory.CreateParserForURL(url));
 			foreach (var p in parsers)
 				Assert.Equal(new[] { "Element:root a=1 b=x" }, await Walk(p));

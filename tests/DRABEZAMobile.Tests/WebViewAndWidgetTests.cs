@@ -70,31 +70,6 @@ namespace DRABEZAMobile.Tests
 			}
 		}
 
-		/// <summary>Serves the bodies, one a request, at a path on a free 127.0.0.1 port.</summary>
-		static HttpListener Serve(out string url, params string[] bodies)
-		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			var prefix = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-			probe.Stop();
-			url = prefix + "syllabus.pdf";
-			var listener = new HttpListener();
-			listener.Prefixes.Add(prefix);
-			listener.Start();
-			Task.Run(async () =>
-			{
-				foreach (var body in bodies)
-				{
-					var context = await listener.GetContextAsync();
-					var bytes = Encoding.ASCII.GetBytes(body);
-					context.Response.ContentType = "application/pdf";
-					context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-					context.Response.Close();
-				}
-			});
-			return listener;
-		}
-
 		[Fact]
 		public void HybridWebViewTurnsOnScriptingAndStorageAndGoesHomeThroughItsHistory()
 		{
@@ -123,7 +98,7 @@ namespace DRABEZAMobile.Tests
 		[Fact]
 		public void PdfWebViewOpensTheDownloadedPdfInTheViewerAndDownloadsItAgainOnRefresh()
 		{
-			using (Serve(out var url, "%PDF-1.4 first", "%PDF-1.4 second"))
+			using (LocalServer.Serve("syllabus.pdf", "application/pdf", out var url, "%PDF-1.4 first", "%PDF-1.4 second"))
 			{
 				var pdf = Show<PDFWebView>();
 				var web = Web(pdf);
