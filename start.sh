@@ -13,7 +13,7 @@ if [ ! -f "$host" ] || [ ! -f "$app" ] || [ ! -f "$stamp" ] || [ -n "$(find 001_
 	out=$(dotnet build DRABEZAMobile.sln -nologo -v q 2>&1) || { echo "$out" >&2; exit 1; }
 	touch "$stamp"
 fi
-export DRABEZA_FLURRY_API_KEY="${DRABEZA_FLURRY_API_KEY:-demo-key}"
-export ANDROID_DATA="${ANDROID_DATA:-/tmp/drabeza-android-data}"
-export DRABEZA_COURSES_URL="${DRABEZA_COURSES_URL:-http://127.0.0.1:8765/SISCourses.asmx}"
+export DRABEZA_FLURRY_API_KEY="${DRABEZA_FLURRY_API_KEY-demo-key}"
+export ANDROID_DATA="${ANDROID_DATA-/tmp/drabeza-android-data}"
+export DRABEZA_COURSES_URL="${DRABEZA_COURSES_URL-http://127.0.0.1:8765/SISCourses.asmx}"
 exec mono "$host" "$app"

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Runtime;
@@ -180,6 +181,20 @@ namespace DRABEZAMobile.Tests
 			}
 
 			public void OnFetched(IDictionary<string, string> p0) => Fetched.Add(p0);
+		}
+
+		[Fact]
+		public void EveryConnectorOfTheBindingResolvesByItsAssemblyQualifiedName()
+		{
+			var binding = typeof(FlurryAgent).Assembly;
+			// FlurryPrivacySession.Callback is left out: nothing in the binding or the app takes one, and no Invoker of it is bound.
+			var connectors = binding.GetTypes().Where(t => t != typeof(IFlurryPrivacySessionCallback))
+				.SelectMany(t => t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				.Select(m => m.GetCustomAttribute<RegisterAttribute>()?.Connector).Where(c => c != null && c.Contains(":")).ToList();
+
+			Assert.Equal("mobile.Droid.Binding", binding.GetName().Name);
+			Assert.NotEmpty(connectors);
+			Assert.All(connectors, c => Assert.NotNull(Type.GetType(c.Substring(c.IndexOf(':') + 1).Replace('/', '+'), true)));
 		}
 
 		[Fact]

@@ -87,7 +87,7 @@ namespace DRABEZAMobile.Tests
 		}
 
 		[Fact]
-		public void FailingAnalyticsInitAtStartEndsTheApp()
+		public void AnalyticsInitAtStartEndsTheAppOnFailureElseGetsTheApplication()
 		{
 			TestApp.Start();
 			var exits = TestApp.ExitStatuses.Count;
@@ -95,13 +95,16 @@ namespace DRABEZAMobile.Tests
 			Environment.SetEnvironmentVariable("DRABEZA_FLURRY_API_KEY", null);
 			try
 			{
-				new mobile.Android.Application(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
+				ShadowApplication.Start(typeof(mobile.Android.Application).Assembly);
 			}
 			finally
 			{
 				Environment.SetEnvironmentVariable("DRABEZA_FLURRY_API_KEY", key);
 			}
 			Assert.Equal(new[] { 1 }, TestApp.ExitStatuses.Skip(exits));
+
+			var application = ShadowApplication.Start(typeof(mobile.Android.Application).Assembly);
+			Assert.Same(application, ShadowFlurry.Context);
 		}
 
 		[Fact]

@@ -48,6 +48,11 @@ namespace DRABEZAMobile.Tests
 			};
 		}
 
+		public class DialogPage : ContentPage
+		{
+			public DialogPage() => Content = new DialogView { Content = new Label { Text = "inside" } };
+		}
+
 		/// <summary>Shows a page holding a new T; answers the T.</summary>
 		static T Show<T>() where T : Xamarin.Forms.View, new()
 		{
@@ -162,12 +167,14 @@ namespace DRABEZAMobile.Tests
 		[Fact]
 		public void DialogViewShowsItsViewInADialogFragmentAndDismissesIt()
 		{
-			var view = Show<DialogView>();
+			TestApp.Show<DialogPage>();
+			var view = (DialogView)((ContentPage)Xamarin.Forms.Application.Current.MainPage).Content;
 
 			view.ShowDialogEvent();
 			TestApp.Idle();
 			var dialog = ShadowDialog.Latest;
 			Assert.Same(view.GetRenderer().View, ShadowDialog.Views.First());
+			Assert.Equal("inside", Assert.Single(ShadowDialog.Views.OfType<TextView>()).Text);
 
 			view.DismissDialogEvent();
 			Assert.NotSame(dialog, ShadowDialog.Latest);

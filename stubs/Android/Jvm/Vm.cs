@@ -126,11 +126,12 @@ namespace Jvm
 			}
 		}
 
-		/// <summary>A managed type named as in [Register] (a "/" nests; an assembly name is ignored).</summary>
-		static Type TypeByName(string name)
+		/// <summary>A managed type named as in [Register] (a "/" nests): by its assembly-qualified name, as Mono.Android's Type.GetType,
+		/// else (an interface's Invoker) in the assembly of <paramref name="owner"/>.</summary>
+		static Type TypeByName(string name, Type owner)
 		{
-			name = name.Split(',')[0].Trim().Replace('/', '+');
-			return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null) ?? throw new TypeLoadException(name);
+			name = name.Replace('/', '+');
+			return name.Contains(",") ? Type.GetType(name, true) : owner.Assembly.GetType(name, true);
 		}
 
 		internal static object GetStatic(JClass c, string id)
@@ -190,7 +191,7 @@ namespace Jvm
 			if (self.Peer == null)
 				throw Error("java.lang.IllegalStateException", "no managed peer for an instance of " + self.Class.Name);
 			var connector = reg.Connector.Split(new[] { ':' }, 2);
-			var type = connector.Length > 1 ? TypeByName(connector[1]) : method.DeclaringType;
+			var type = connector.Length > 1 ? TypeByName(connector[1], method.DeclaringType) : method.DeclaringType;
 			var handler = (Delegate)type.GetMethod(connector[0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
 			var parameters = handler.GetType().GetMethod("Invoke").GetParameters();
 			var locals = new List<IntPtr>();
@@ -227,7 +228,7 @@ namespace Jvm
 			if (value == null || o?.Peer != null && type.IsInstanceOfType(o.Peer) || o == null && type.IsInstanceOfType(value))
 				return o?.Peer ?? value;
 			var t = o?.Class.Acw != null && type.IsAssignableFrom(o.Class.Acw) ? o.Class.Acw
-				: type.IsInterface ? TypeByName(type.GetCustomAttribute<RegisterAttribute>(false).Connector) : type;
+				: type.IsInterface ? TypeByName(type.GetCustomAttribute<RegisterAttribute>(false).Connector, type) : type;
 			Java.Lang.Object peer;
 			try
 			{

@@ -103,10 +103,11 @@ namespace Shadows
 				Stop();
 		}
 
+		/// <summary>As Android makes a component: through (IntPtr, JniHandleOwnership), the Java object of its class first, then the peer bound to it.</summary>
 		static object Create(Type type)
 		{
 			var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null);
-			return ctor != null ? ctor.Invoke(new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }) : Activator.CreateInstance(type, true);
+			return ctor != null ? ctor.Invoke(new object[] { Jvm.Vm.NewRef(new Jvm.JObject(Jvm.Vm.ClassOf(type))), JniHandleOwnership.TransferLocalRef }) : Activator.CreateInstance(type, true);
 		}
 
 		static void Step(object component, string callback, Action run)

@@ -34,46 +34,11 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
-	/// <summary>Renders a page or layout as a view group of its children's renderers.</summary>
+	/// <summary>Renders a page or layout as a view group of its children's renderers (see VisualElementRenderer).</summary>
 	internal sealed class ContainerRenderer : VisualElementRenderer<VisualElement>
 	{
 		public ContainerRenderer(Context context) : base(context)
 		{
-		}
-
-		protected override void OnElementChanged(ElementChangedEventArgs<VisualElement> e)
-		{
-			if (e.OldElement != null)
-			{
-				e.OldElement.ChildAdded -= OnChildAdded;
-				e.OldElement.ChildRemoved -= OnChildRemoved;
-			}
-			if (e.NewElement == null)
-				return;
-			e.NewElement.ChildAdded += OnChildAdded;
-			e.NewElement.ChildRemoved += OnChildRemoved;
-			foreach (var child in ((IElementController)e.NewElement).LogicalChildren)
-				Add(child);
-		}
-
-		void Add(Element child)
-		{
-			if (child is VisualElement element && Platform.CreateRenderer(element, Context) is IVisualElementRenderer renderer)
-				AddView(renderer.View);
-		}
-
-		void OnChildAdded(object sender, ElementEventArgs e)
-		{
-			Add(e.Element);
-		}
-
-		void OnChildRemoved(object sender, ElementEventArgs e)
-		{
-			if (e.Element is VisualElement element && Platform.GetRenderer(element) is IVisualElementRenderer renderer)
-			{
-				children.Remove(renderer.View);
-				renderer.View.Parent = null;
-			}
 		}
 	}
 }

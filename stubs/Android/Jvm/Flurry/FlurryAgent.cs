@@ -60,7 +60,7 @@ namespace Jvm.Flurry
 				ApiKey = apiKey;
 				Built = !string.IsNullOrEmpty(apiKey);
 			}
-			Console.WriteLine(Built ? "[flurry] agent built" : "[flurry] agent not built: no API key");
+			Console.WriteLine((Built ? "[flurry] agent built, context " : "[flurry] agent not built: no API key, context ") + (context?.Class.Name.Replace('/', '.') ?? "null"));
 			return null;
 		}
 
