@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using Android.Content.PM;
 using Android.Views;
@@ -34,7 +32,7 @@ namespace DRABEZAMobile.Tests
 			TestApp.Show<TPage>();
 			var browser = (BrowserView)((ContentPage)Xamarin.Forms.Application.Current.MainPage).Content;
 			browser.SetHomeEvent(Home);
-			Until(() => Web(browser) is WebView web && ShadowWebView.Url(web) == Home);
+			TestApp.Until(() => Web(browser) is WebView web && ShadowWebView.Url(web) == Home);
 			return browser;
 		}
 
@@ -43,17 +41,6 @@ namespace DRABEZAMobile.Tests
 
 		/// <summary>The last permission request as "code: permissions".</summary>
 		static string Last() => ShadowPermissions.Requests.Last().RequestCode + ": " + string.Join(", ", ShadowPermissions.Requests.Last().Permissions);
-
-		/// <summary>Runs the main looper until the condition holds (the renderer polls from background tasks).</summary>
-		static void Until(Func<bool> condition)
-		{
-			var clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				Assert.True(clock.ElapsedMilliseconds < 10000, "timed out");
-				TestApp.Idle();
-			}
-		}
 
 		[Fact]
 		public void BrowserViewNavigatesThroughItsDelegates()
@@ -64,26 +51,26 @@ namespace DRABEZAMobile.Tests
 			browser.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(BrowserView.IsLoading)) loading.Add(browser.IsLoading); };
 
 			browser.Source = "https://example.edu/a";
-			Until(() => loading.Count == 2);
+			TestApp.Until(() => loading.Count == 2);
 			Assert.Equal(new[] { true, false }, loading);
 			Assert.Equal(new[] { Home, "https://example.edu/a" }, ShadowWebView.History(web));
 			Assert.True(browser.CanGoBackTest());
 
 			browser.ReloadEvent();
-			Until(() => loading.Count == 4);
+			TestApp.Until(() => loading.Count == 4);
 			Assert.Equal(2, ShadowWebView.History(web).Count);
 
 			browser.GoBackEvent();
-			Until(() => loading.Count == 6);
+			TestApp.Until(() => loading.Count == 6);
 			Assert.Equal(Home, ShadowWebView.Url(web));
 			Assert.False(browser.CanGoBackTest());
 
 			browser.SetHomeUsingDataEvent("<p>hi</p>");
-			Until(() => loading.Count == 8);
+			TestApp.Until(() => loading.Count == 8);
 			Assert.Equal("data:text/html,<p>hi</p>", ShadowWebView.Url(web));
 
 			browser.GoHomeEvent();
-			Until(() => Web(browser) != web && ShadowWebView.Url(Web(browser)) == Home);
+			TestApp.Until(() => Web(browser) != web && ShadowWebView.Url(Web(browser)) == Home);
 			Assert.Equal(new[] { Home }, ShadowWebView.History(Web(browser)));
 		}
 
@@ -94,13 +81,13 @@ namespace DRABEZAMobile.Tests
 			var held = ShadowPermissions.Granted.ToArray();
 
 			var answer = browser.EvaluateJavascriptInBackground("document.title");
-			Until(() => answer.IsCompleted);
+			TestApp.Until(() => answer.IsCompleted);
 			Assert.Equal("null", answer.Result);
 			Assert.Equal(new[] { "document.title" }, ShadowWebView.Scripts(Web(browser)));
 
 			var started = ShadowIntents.Started.Count;
 			browser.ViewInBrowserEvent();
-			Until(() => ShadowIntents.Started.Count > started);
+			TestApp.Until(() => ShadowIntents.Started.Count > started);
 			Assert.Equal(Home, ShadowIntents.Latest);
 
 			try
@@ -128,7 +115,7 @@ namespace DRABEZAMobile.Tests
 			Assert.Null(browser.EvaluateJavascriptInBackground);
 			Assert.Null(browser.IsUserLocationEnabledSetter);
 			Assert.NotNull(next.ReloadEvent);
-			Until(() => Web(browser) != old && ShadowWebView.Url(Web(browser)) == Home);
+			TestApp.Until(() => Web(browser) != old && ShadowWebView.Url(Web(browser)) == Home);
 		}
 
 		[Fact]

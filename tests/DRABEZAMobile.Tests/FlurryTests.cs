@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -9,6 +8,7 @@ using Android.Runtime;
 using Com.Flurry.Android;
 using DRABEZA.Mobile.Inject;
 using DRABEZA.Mobile.Inject.Android;
+using DRABEZA.Mobile.Inject.Android.Essential;
 using DRABEZA.Mobile.Inject.Shared;
 using DRABEZA.Mobile.Services.FlurryLogger;
 using DRABEZA.Mobile.Services.Impl.Android.FlurryLogger;
@@ -24,12 +24,13 @@ namespace DRABEZAMobile.Tests
 		readonly string savedKey = Environment.GetEnvironmentVariable(KeySetting);
 		readonly IFlurryLog flurry;
 
-		/// <summary>The modules as Application.OnCreate orders them, then a new helper and logger (the helper keeps
-		/// "initialised" per process) and a fresh SDK, so each test starts as a new process would.</summary>
+		/// <summary>The modules as Application.OnCreate orders them and the log MainActivity adds before any event, then a new
+		/// helper and logger (the helper keeps "initialised" per process) and a fresh SDK, so each test starts as a new process would.</summary>
 		public FlurryTests()
 		{
 			SharedInject.Init();
 			AndroidInject.Init();
+			AndroidEssential.Init();
 			Inject.Services.Assign<FlurryLogHelper>();
 			Inject.Services.Assign<FlurryLogger>();
 			flurry = Inject.Services.Service<IFlurryLog>();
@@ -48,22 +49,6 @@ namespace DRABEZAMobile.Tests
 			Java.Lang.Object.GetObject<T>(JNIEnv.StartCreateInstance(jniClass, "()V"), JniHandleOwnership.TransferLocalRef);
 
 		static mobile.Android.Application App() => Create<mobile.Android.Application>("mobile/android/Application");
-
-		static string Output(Action action)
-		{
-			var saved = Console.Out;
-			var output = new StringWriter();
-			Console.SetOut(output);
-			try
-			{
-				action();
-			}
-			finally
-			{
-				Console.SetOut(saved);
-			}
-			return output.ToString();
-		}
 
 		[Fact]
 		public async Task InitializeBuildsTheAgentOrFaults()
@@ -91,9 +76,9 @@ namespace DRABEZAMobile.Tests
 		[Fact]
 		public async Task EventsAreRecordedAfterInitializeAndDroppedBefore()
 		{
-			var early = Output(() => flurry.FlurryEvent("early"));
+			var early = TestApp.Printed(() => flurry.FlurryEvent("early"));
 			await flurry.Initialize(App());
-			var logged = Output(() => flurry.FlurryEvent("x"));
+			var logged = TestApp.Printed(() => flurry.FlurryEvent("x"));
 
 			Assert.Contains("dropped event: early", early);
 			Assert.Contains("Successfully logged flurry event: x", logged);

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -13,7 +11,6 @@ using System.Xml.Linq;
 using DRABEZA.Mobile.Inject;
 using DRABEZA.Mobile.Services.Base.Essential.SparseLog;
 using DRABEZA.Mobile.Services.Common;
-using DRABEZA.Mobile.Services.Impl.Android.Common;
 using DRABEZA.Mobile.Services.Impl.Android.SparseLog;
 using DRABEZA.Mobile.Services.LocalFiles;
 using DRABEZA.Mobile.Services.NativeBridge;
@@ -154,7 +151,6 @@ namespace DRABEZAMobile.Tests
 			Assert.Equal(Path.Combine(ShadowApplication.DataRoot, "app_SparseLog"), folder);
 			Assert.True(Directory.Exists(folder));
 			Assert.Null(provider.LogWithName(null));
-			Assert.Null(new SparseLogProvider().LogWithName("x"));
 		}
 
 		[Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using Android.OS;
 using DRABEZA.Mobile.Inject;
@@ -33,24 +32,6 @@ namespace DRABEZAMobile.Tests
 
 		static void WaitFor(Func<bool> condition) => Assert.True(SpinWait.SpinUntil(condition, 5000));
 
-		/// <summary>Runs the push and waits for the line the messaging service prints once it wrote the notifications log.</summary>
-		static string Printed(Action push, string expected)
-		{
-			var console = new StringWriter();
-			var stdout = Console.Out;
-			Console.SetOut(TextWriter.Synchronized(console));
-			try
-			{
-				push();
-				WaitFor(() => console.ToString().Contains(expected));
-				return console.ToString();
-			}
-			finally
-			{
-				Console.SetOut(stdout);
-			}
-		}
-
 		static string NotificationsLog() => File.ReadAllText(Inject.Services.Service<ILocalFilesInfo>().GetLocalFilePath("notifications.log"));
 
 		/// <summary>Airship lands; a new MainActivity makes it take off again.</summary>
@@ -69,7 +50,7 @@ namespace DRABEZAMobile.Tests
 			ShadowNotificationManager.Reset();
 			ShadowLog.Clear();
 
-			Printed(() => ShadowFirebase.Push("A", "B"), "{Title:A,Text:B,Tag:none,Group:none");
+			TestApp.Printed(() => ShadowFirebase.Push("A", "B"), "{Title:A,Text:B,Tag:none,Group:none");
 
 			Assert.Contains("telberio_notifications", ShadowNotificationManager.Channels);
 			var posted = Assert.Single(ShadowNotificationManager.Posted);
@@ -88,7 +69,7 @@ namespace DRABEZAMobile.Tests
 			TestApp.Start();
 			ShadowNotificationManager.Reset();
 
-			Printed(() => ShadowFirebase.PushData(new Dictionary<string, string>
+			TestApp.Printed(() => ShadowFirebase.PushData(new Dictionary<string, string>
 			{
 				["com.urbanairship.push.ALERT"] = "Game tonight",
 				["com.urbanairship.title"] = "Sports",

@@ -113,24 +113,17 @@ namespace DRABEZAMobile.Tests
 			TestApp.Start();
 			var essential = Inject.Services.Service<ILog>();
 			var bridge = Inject.Services.Service<INativeBridgeFactory>().NativeBridge.LogGenerator.makeAppropriateLog();
-			var console = new StringWriter();
-			var stdout = Console.Out;
-			Console.SetOut(console);
 			ShadowLog.Clear();
-			try
+			var console = TestApp.Printed(() =>
 			{
 				essential.log("one {0}", 1);
 				bridge.log(new AggregateException(new Exception("inner a"), new Exception("inner b")));
 				bridge.Log(new Uri("http://example.test/x"));
 				AssignProbe().Throw = new InvalidOperationException("logged probe");
 				Inject.Services.OnClose();
-			}
-			finally
-			{
-				Console.SetOut(stdout);
-			}
+			});
 
-			Assert.Contains("DRABEZA Mobile Log: one 1", console.ToString());
+			Assert.Contains("DRABEZA Mobile Log: one 1", console);
 			var lines = ShadowLog.Lines;
 			Assert.Contains("D/DRABEZA Mobile: one 1", lines);
 			Assert.Single(lines, l => l.Contains("inner a"));

@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using DRABEZA.Mobile.UI.Impl.Android.Test;
 using Shadows;
 using Xamarin.Forms;
+using Xunit;
 
 namespace DRABEZAMobile.Tests
 {
@@ -41,6 +44,37 @@ namespace DRABEZAMobile.Tests
 
 		/// <summary>Runs the main looper's queued work on the calling thread until it stays empty.</summary>
 		public static void Idle() => ShadowLooper.Idle();
+
+		/// <summary>Runs the main looper until the condition holds (the app works from background tasks too); fails after 10 s.</summary>
+		public static void Until(Func<bool> condition)
+		{
+			var clock = Stopwatch.StartNew();
+			while (!condition())
+			{
+				Assert.True(clock.ElapsedMilliseconds < 10000, "timed out");
+				Idle();
+			}
+		}
+
+		/// <summary>What the action printed to the console; with <paramref name="expected"/>, waits up to 5 s until that is among it
+		/// (the app prints from background tasks too).</summary>
+		public static string Printed(Action action, string expected = null)
+		{
+			var console = new StringWriter();
+			var stdout = Console.Out;
+			Console.SetOut(TextWriter.Synchronized(console));
+			try
+			{
+				action();
+				if (expected != null)
+					Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains(expected), 5000));
+				return console.ToString();
+			}
+			finally
+			{
+				Console.SetOut(stdout);
+			}
+		}
 
 		static void Boot()
 		{

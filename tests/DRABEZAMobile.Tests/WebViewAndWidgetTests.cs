@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using Android.Text.Util;
 using Android.Views;
 using AndroidX.Core.Widget;
@@ -65,16 +60,6 @@ namespace DRABEZAMobile.Tests
 
 		static TextView Text(Label label) => ((LabelRenderer)label.GetRenderer()).Control;
 
-		static void Until(Func<bool> condition)
-		{
-			var clock = Stopwatch.StartNew();
-			while (!condition())
-			{
-				Assert.True(clock.ElapsedMilliseconds < 10000, "timed out");
-				TestApp.Idle();
-			}
-		}
-
 		[Fact]
 		public void HybridWebViewTurnsOnScriptingAndStorageAndGoesHomeThroughItsHistory()
 		{
@@ -101,29 +86,34 @@ namespace DRABEZAMobile.Tests
 		}
 
 		[Fact]
-		public void PdfWebViewOpensTheDownloadedPdfInTheViewerAndDownloadsItAgainOnRefresh()
+		public void PdfWebViewOpensANewPdfInTheLoadedViewerAndDownloadsItAgainOnRefresh()
 		{
 			using (LocalServer.Serve("syllabus.pdf", "application/pdf", out var url, "%PDF-1.4 first", "%PDF-1.4 second"))
 			{
+				TestApp.Start(); // the log's formatter comes with MainActivity, as in the app
 				var pdf = Show<PDFWebView>();
 				var web = Web(pdf);
 				var events = new List<string>();
 				pdf.Navigating += (s, e) => events.Add("navigating " + e.Url);
 				pdf.Navigated += (s, e) => events.Add("navigated " + e.Url);
 				var cache = web.Context.GetFileStreamPath("drabeza-pdf-cache.pdf").AbsolutePath;
+				ShadowLog.Clear();
 
+				// Nothing listens on port 1: the viewer page loads, the download fails and is logged.
+				pdf.PDFSource = "http://127.0.0.1:1/none.pdf";
+				TestApp.Until(() => ShadowLog.Lines.Any(l => l.Contains("WebException")));
 				pdf.PDFSource = url;
-				Until(() => events.Count == 2);
+				TestApp.Until(() => events.Count == 3);
 				Assert.Equal(new[] { "file:///android_asset/pdfjs/web/viewer.html" }, ShadowWebView.History(web));
 				Assert.NotEqual(0, web.ContentHeight);
 				var renderPdf = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "raw", "renderPDF.js"));
 				var open = "PDFViewerApplication.open(\"" + new Uri(cache) + "\")";
 				Assert.Equal(new[] { renderPdf, open }, ShadowWebView.Scripts(web));
 				Assert.Equal("%PDF-1.4 first", File.ReadAllText(cache));
-				Assert.Equal(new[] { "navigating " + url, "navigated " + url }, events);
+				Assert.Equal(new[] { "navigating http://127.0.0.1:1/none.pdf", "navigating " + url, "navigated " + url }, events);
 
 				pdf.RefreshEvent();
-				Until(() => events.Count == 4);
+				TestApp.Until(() => events.Count == 5);
 				Assert.Equal("%PDF-1.4 second", File.ReadAllText(cache));
 				Assert.Equal(open, ShadowWebView.Scripts(web).Last());
 			}

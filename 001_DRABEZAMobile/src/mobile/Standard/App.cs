@@ -7,14 +7,8 @@ namespace mobile.Standard
 	/// </summary>
 	public class App : Xamarin.Forms.Application
 	{
-		/// <summary>
-		/// Kept as given; nothing in this code says what it means.
-		/// </summary>
-		private readonly bool argument;
-
 		public App(bool argument)
 		{
-			this.argument = argument;
 			MainPage = new ContentPage { Title = "TelbeRio" };
 		}
 	}

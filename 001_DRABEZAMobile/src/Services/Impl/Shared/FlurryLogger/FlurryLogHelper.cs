@@ -30,12 +30,7 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.FlurryLogger {
 		public void FlurryEvent(string flurryEvent) {
 			var send = nativeEvent;
 			var text = send == null ? "Analytics is not initialised; dropped event: " + flurryEvent : send(flurryEvent);
-			var log = this.InjectService<ILog>();
-			if (log != null) {
-				log.log(text);
-			} else {
-				Console.WriteLine(text);
-			}
+			this.InjectService<ILog>().log(text);
 		}
 	}
 }

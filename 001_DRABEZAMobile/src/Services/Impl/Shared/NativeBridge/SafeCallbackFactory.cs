@@ -12,12 +12,7 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.NativeBridge {
 				try {
 					callback?.Invoke(title, cancelled);
 				} catch (Exception e) {
-					var log = this.InjectService<ILog>();
-					if (log != null) {
-						log.log(e);
-					} else {
-						Console.WriteLine(e);
-					}
+					this.InjectService<ILog>().log(e);
 				}
 			});
 		}

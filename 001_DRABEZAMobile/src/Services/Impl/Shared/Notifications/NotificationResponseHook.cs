@@ -4,7 +4,7 @@ using DRABEZA.Mobile.Services.Notifications;
 
 namespace DRABEZA.Mobile.Services.Impl.Shared.Notifications {
 	/// <summary>
-	/// Called once the app was opened from a notification; the page it would lead to is not in this code, so it only logs.
+	/// Called once the app was opened from a notification: logs that it was.
 	/// </summary>
 	public class NotificationResponseHook : INotificationResponseHook {
 		public void DidRespondToNotification() {

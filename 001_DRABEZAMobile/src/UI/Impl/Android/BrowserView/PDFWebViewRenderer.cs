@@ -24,8 +24,8 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
         private WebViewClient wcc;
         private FormsWebViewClient inner;
         /// <summary>
-        /// Never set to true, so every new source reloads the viewer page, and the PDF is opened
-        /// after that page finishes.
+        /// Set once the viewer page has finished loading; until then a new source loads the viewer
+        /// page and the PDF is opened after that page finishes, afterwards it only refreshes the PDF.
         /// </summary>
         private bool readerLoaded;
         private string pdffile;
@@ -223,6 +223,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
                 if (!isset)
                 {
                     isset = true;
+                    pDFWebViewRenderer.readerLoaded = true;
                     Task.Run(async () =>
                     {
                         await Task.Yield();
