@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Android.Content.PM;
 using Android.Views;
 using DRABEZA.Mobile.UI.BrowserView;
@@ -65,9 +66,9 @@ namespace DRABEZAMobile.Tests
 			Assert.Equal(Home, ShadowWebView.Url(web));
 			Assert.False(browser.CanGoBackTest());
 
-			browser.SetHomeUsingDataEvent("<p>hi</p>");
+			browser.SetHomeUsingDataEvent("<p>#1 at 100%</p>");
 			TestApp.Until(() => loading.Count == 8);
-			Assert.Equal("data:text/html,<p>hi</p>", ShadowWebView.Url(web));
+			Assert.Equal("<p>#1 at 100%</p>", ShadowWebView.Document(web));
 
 			browser.GoHomeEvent();
 			TestApp.Until(() => Web(browser) != web && ShadowWebView.Url(Web(browser)) == Home);
@@ -108,9 +109,15 @@ namespace DRABEZAMobile.Tests
 				ShadowPermissions.Grant(held);
 			}
 
+			// The element is replaced while a pass waits for the main looper to load a new source; the looper waits
+			// for the replacing to end (here on another thread, as the looper's own thread does it on a device).
 			var next = new BrowserView();
 			var old = Web(browser);
-			ShadowWebView.ReuseRenderer(browser, next);
+			browser.Source = "https://example.edu/a";
+			Thread.Sleep(300);
+			var replacing = new Thread(() => ShadowWebView.ReuseRenderer(browser, next));
+			replacing.Start();
+			Assert.True(replacing.Join(5000), "the replacing waits for the looper");
 			Assert.Null(browser.ReloadEvent);
 			Assert.Null(browser.EvaluateJavascriptInBackground);
 			Assert.Null(browser.IsUserLocationEnabledSetter);

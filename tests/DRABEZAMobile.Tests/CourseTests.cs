@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Web.Services.Protocols;
 using DRABEZA.Mobile.Inject;
@@ -113,6 +115,19 @@ namespace DRABEZAMobile.Tests
 			// "Annex" is not in the building list.
 			var annex = sections[1].MapLocation;
 			Assert.True(double.IsNaN(annex.Latitude) && double.IsNaN(annex.Longitude));
+
+			// Read first on the UI thread (its awaits come back to the main looper, which waits here), in a comma-decimal locale.
+			var onUi = sections[0].MapLocation;
+			var read = (double.NaN, double.NaN);
+			var ui = new Thread(() =>
+			{
+				SynchronizationContext.SetSynchronizationContext(new TestApp.LooperContext());
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+				read = (onUi.Latitude, onUi.Longitude);
+			});
+			ui.Start();
+			Assert.True(ui.Join(5000), "the read waits for the main looper");
+			Assert.Equal((40.1012, -75.2034), read);
 		}
 
 		[Fact]

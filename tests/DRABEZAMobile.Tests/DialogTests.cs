@@ -52,7 +52,8 @@ namespace DRABEZAMobile.Tests
 			ShadowDialog.Views.OfType<Button>().Single(b => b.Text == "Later").PerformClick();
 			Assert.Null(ShadowDialog.Latest);
 
-			alerter.AlertMessage("T", "M", new[] { "Yes" }, (button, cancelled) => answers.Add((button, cancelled)));
+			alerter.AlertMessage("T", null, new[] { "Yes" }, (button, cancelled) => answers.Add((button, cancelled)));
+			Assert.Equal("T [Yes]", ShadowDialog.Text);
 			ShadowDialog.Cancel();
 			Assert.Null(ShadowDialog.Latest);
 			Assert.Equal(new[] { ("Later", false), ((string)null, true) }, answers);
@@ -116,9 +117,13 @@ namespace DRABEZAMobile.Tests
 			ShadowDialog.Click("OK");
 			picker.Show();
 			Assert.Equal("<2025-03-05> [Cancel] [OK]", ShadowDialog.Text);
+			ShadowDialog.Views.OfType<Android.Widget.DatePicker>().Single().UpdateDate(2025, 5, 1);
 			ShadowDialog.Click("Cancel");
 			Assert.Null(ShadowDialog.Latest);
 			Assert.Equal(new[] { new DateTime(2025, 3, 5), new DateTime(2025, 3, 5) }, picked);
+			picker.Show();
+			Assert.Equal("<2025-03-05> [Cancel] [OK]", ShadowDialog.Text);
+			ShadowDialog.Cancel();
 
 			picker.Reset();
 			Assert.Equal(DateTime.Today, picked.Last().Date);
@@ -194,6 +199,11 @@ namespace DRABEZAMobile.Tests
 
 				manager.PerformLocationAction(holder, granted => ran.Enqueue("held " + granted));
 				Assert.Equal(new[] { "first True", "held False" }, ran);
+
+				// Each permission goes with its own result, whatever the order and whatever else was asked.
+				main.PostLocationAction(granted => ran.Enqueue("with others " + granted));
+				main.OnRequestPermissionsResult(0, new[] { AccessFineLocation, "android.permission.CAMERA", AccessCoarseLocation }, new[] { Permission.Granted, Permission.Denied, Permission.Granted });
+				Assert.True(SpinWait.SpinUntil(() => ran.Contains("with others True"), 5000));
 			}
 			finally
 			{

@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -9,7 +10,11 @@ namespace DRABEZAMobile.Tests
 	public static class LocalServer
 	{
 		/// <summary>Serves the bodies, one a request, at the path; disposing the listener stops it.</summary>
-		public static HttpListener Serve(string path, string contentType, out string url, params string[] bodies)
+		public static HttpListener Serve(string path, string contentType, out string url, params string[] bodies) =>
+			Serve(path, contentType, Encoding.UTF8, null, out url, bodies);
+
+		/// <summary>Serves the bodies in the encoding; <paramref name="answering"/> runs (on the server's thread) before each answer.</summary>
+		public static HttpListener Serve(string path, string contentType, Encoding encoding, Action answering, out string url, params string[] bodies)
 		{
 			var probe = new TcpListener(IPAddress.Loopback, 0);
 			probe.Start();
@@ -24,7 +29,8 @@ namespace DRABEZAMobile.Tests
 				foreach (var body in bodies)
 				{
 					var context = await listener.GetContextAsync();
-					var bytes = Encoding.UTF8.GetBytes(body);
+					answering?.Invoke();
+					var bytes = encoding.GetBytes(body);
 					context.Response.ContentType = contentType;
 					context.Response.OutputStream.Write(bytes, 0, bytes.Length);
 					context.Response.Close();

@@ -71,6 +71,16 @@ namespace DRABEZAMobile.Tests
 			foreach (var p in parsers)
 				Assert.Equal(new[] { "Element:root a=1 b=x" }, await Walk(p));
 
+			// A document in the encoding the caller names, whatever it declares.
+			Get<ICodePageRegistrar>().Register();
+			var windows1252 = Encoding.GetEncoding(1252);
+			using (LocalServer.Serve("", "text/xml", windows1252, null, out var url, "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><r>café 5 €</r>"))
+			{
+				var named = await factory.CreateParserForURL(url, windows1252);
+				await named.Read();
+				Assert.Equal(new[] { "String:café 5 €" }, await Walk(await named.GetParserForElement()));
+			}
+
 			var parser = parsers[0];
 			await parser.Reset();
 			Assert.True(await parser.Read());

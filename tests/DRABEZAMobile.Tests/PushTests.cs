@@ -61,6 +61,19 @@ namespace DRABEZAMobile.Tests
 
 			ShadowFirebase.Push(null, "C");
 			Assert.Equal((1, "DRABEZA Mobile", "C"), (Assert.Single(ShadowNotificationManager.Posted).Id, ShadowNotificationManager.Latest.Title, ShadowNotificationManager.Latest.Text));
+
+			// API 26 needs the channel too.
+			ShadowNotificationManager.Reset();
+			ShadowBuild.SdkInt = BuildVersionCodes.O;
+			try
+			{
+				ShadowFirebase.Push("D", "E");
+			}
+			finally
+			{
+				ShadowBuild.SdkInt = BuildVersionCodes.Q;
+			}
+			Assert.Equal("E", ShadowNotificationManager.Latest?.Text);
 		}
 
 		[Fact]

@@ -50,12 +50,12 @@ namespace DRABEZAMobile.Tests
 		}
 
 		[Fact]
-		public void QueryBindsTheArgumentsInOrderAndCloseDisposesWhatIsOpen()
+		public void QueryBindsTheArgumentsInOrderAndKeepsNothingOpen()
 		{
 			var items = connection.Query<Item>("SELECT name, qty FROM items WHERE name = ? OR qty = ? ORDER BY name", "a", "2");
 
 			Assert.Equal(new[] { "a:1", "b:2" }, items.Select(item => $"{item.Name}:{item.Qty}"));
-			Assert.Single(connection.Disposables);
+			Assert.Empty(connection.Disposables);
 			connection.Close();
 			Assert.Empty(connection.Disposables);
 		}

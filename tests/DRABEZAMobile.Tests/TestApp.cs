@@ -76,6 +76,12 @@ namespace DRABEZAMobile.Tests
 			}
 		}
 
+		/// <summary>The UI thread's context on a device: what awaits post to it runs on the main looper.</summary>
+		public sealed class LooperContext : SynchronizationContext
+		{
+			public override void Post(SendOrPostCallback d, object state) => ShadowLooper.Post(() => d(state));
+		}
+
 		static void Boot()
 		{
 			ShadowLooper.PrepareMainLooper();

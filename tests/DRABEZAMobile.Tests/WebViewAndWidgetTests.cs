@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Threading;
 using Android.Text.Util;
 using Android.Views;
 using AndroidX.Core.Widget;
@@ -88,7 +90,10 @@ namespace DRABEZAMobile.Tests
 		[Fact]
 		public void PdfWebViewOpensANewPdfInTheLoadedViewerAndDownloadsItAgainOnRefresh()
 		{
-			using (LocalServer.Serve("syllabus.pdf", "application/pdf", out var url, "%PDF-1.4 first", "%PDF-1.4 second"))
+			var asked = new ManualResetEventSlim();
+			var answer = new ManualResetEventSlim(true);
+			var heldUp = false;
+			using (LocalServer.Serve("syllabus.pdf", "application/pdf", Encoding.UTF8, () => { asked.Set(); heldUp |= !answer.Wait(2000); }, out var url, "%PDF-1.4 first", "%PDF-1.4 second"))
 			{
 				TestApp.Start(); // the log's formatter comes with MainActivity, as in the app
 				var pdf = Show<PDFWebView>();
@@ -112,8 +117,24 @@ namespace DRABEZAMobile.Tests
 				Assert.Equal("%PDF-1.4 first", File.ReadAllText(cache));
 				Assert.Equal(new[] { "navigating http://127.0.0.1:1/none.pdf", "navigating " + url, "navigated " + url }, events);
 
-				pdf.RefreshEvent();
-				TestApp.Until(() => events.Count == 5);
+				// On a device the main thread's awaits come back to it; the download still runs off it, so the main
+				// thread goes on while the server holds its answer.
+				var context = SynchronizationContext.Current;
+				SynchronizationContext.SetSynchronizationContext(new TestApp.LooperContext());
+				try
+				{
+					asked.Reset();
+					answer.Reset();
+					pdf.RefreshEvent();
+					TestApp.Until(() => asked.IsSet);
+					answer.Set();
+					TestApp.Until(() => events.Count == 5);
+				}
+				finally
+				{
+					SynchronizationContext.SetSynchronizationContext(context);
+				}
+				Assert.False(heldUp);
 				Assert.Equal("%PDF-1.4 second", File.ReadAllText(cache));
 				Assert.Equal(open, ShadowWebView.Scripts(web).Last());
 			}
@@ -168,6 +189,12 @@ namespace DRABEZAMobile.Tests
 
 			view.DismissDialogEvent();
 			Assert.NotSame(dialog, ShadowDialog.Latest);
+
+			view.ShowDialogEvent();
+			TestApp.Idle();
+			Assert.NotSame(dialog, ShadowDialog.Latest);
+			Assert.Same(view.GetRenderer().View, ShadowDialog.Views.First());
+			view.DismissDialogEvent();
 		}
 
 		[Fact]

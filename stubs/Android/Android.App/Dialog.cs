@@ -18,9 +18,12 @@ namespace Android.App
 		IDialogInterfaceOnCancelListener cancelListener;
 		IDialogInterfaceOnDismissListener dismissListener;
 		bool canceled;
+		/// <summary>The window's content parent.</summary>
+		readonly ViewGroup content;
 
 		public Dialog(Context context)
 		{
+			content = new Android.Widget.FrameLayout(context);
 		}
 
 		public virtual void SetOnCancelListener(IDialogInterfaceOnCancelListener listener)
@@ -33,8 +36,12 @@ namespace Android.App
 			dismissListener = listener;
 		}
 
+		/// <summary>Puts the view in the window's content parent (so a view that has a parent throws, as on Android).</summary>
 		public virtual void SetContentView(View view)
 		{
+			if (ContentView != null)
+				content.RemoveView(ContentView);
+			content.AddView(view);
 			ContentView = view;
 		}
 

@@ -1,4 +1,4 @@
-// Stand-in for android.content.res.Resources: raw resources found through the app's Resource classes, the framework white, a 320 dpi screen.
+// Stand-in for android.content.res.Resources: raw resources found through the app's Resource classes, the framework white, an xhdpi screen (density 2, as 320 dpi) whose panel measures 300 x 302 dpi.
 using System.IO;
 using Android.Graphics;
 using Android.Util;
@@ -11,7 +11,7 @@ namespace Android.Content.Res
 		{
 		}
 
-		public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics { Xdpi = 320, Ydpi = 320 };
+		public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics { Density = 2, Xdpi = 300, Ydpi = 302 };
 
 		public Stream OpenRawResource(int id) => System.IO.File.OpenRead(Shadows.ShadowApplication.ResourceFile(id) ?? throw NotFound(id));
 

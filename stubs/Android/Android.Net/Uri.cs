@@ -1,4 +1,4 @@
-// Stand-in for android.net.Uri: the parsed text, unchecked as Android's Uri.parse.
+// Stand-in for android.net.Uri: the parsed text, unchecked as Android's Uri.parse, or one built from encoded parts.
 namespace Android.Net
 {
 	public abstract class Uri : Java.Lang.Object
@@ -11,6 +11,10 @@ namespace Android.Net
 		}
 
 		public static Uri Parse(string uriString) => new StringUri(uriString);
+
+		/// <summary>scheme:ssp#fragment with the parts encoded, so a '#' in the scheme-specific part stays in it.</summary>
+		public static Uri FromParts(string scheme, string ssp, string fragment) =>
+			new StringUri(scheme + ":" + System.Uri.EscapeDataString(ssp) + (fragment == null ? "" : "#" + System.Uri.EscapeDataString(fragment)));
 
 		public override string ToString() => text;
 

@@ -1,11 +1,11 @@
-// Stand-in for android.os.Build: the device runs API level 29 (Q).
+// Stand-in for android.os.Build: the device runs API level 29 (Q) unless a test sets another (Shadows.ShadowBuild).
 namespace Android.OS
 {
 	public class Build : Java.Lang.Object
 	{
 		public class VERSION : Java.Lang.Object
 		{
-			public static BuildVersionCodes SdkInt => BuildVersionCodes.Q;
+			public static BuildVersionCodes SdkInt => Shadows.ShadowBuild.SdkInt;
 		}
 	}
 

@@ -3,6 +3,8 @@ namespace Android.Util
 {
 	public class DisplayMetrics : Java.Lang.Object
 	{
+		public float Density { get; set; }
+
 		public float Xdpi { get; set; }
 
 		public float Ydpi { get; set; }

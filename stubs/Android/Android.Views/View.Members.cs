@@ -64,10 +64,19 @@ namespace Android.Views
 			return index >= 0 && index < children.Count ? children[index] : null;
 		}
 
+		/// <summary>Throws as Android does when the child is still in another view group.</summary>
 		public virtual void AddView(View child)
 		{
+			if (child.Parent != null)
+				throw new Java.Lang.IllegalStateException("The specified child already has a parent. You must call removeView() on the child's parent first.");
 			children.Add(child);
 			child.Parent = this;
+		}
+
+		public virtual void RemoveView(View view)
+		{
+			if (children.Remove(view))
+				view.Parent = null;
 		}
 
 		public virtual void AddView(View child, LayoutParams @params)

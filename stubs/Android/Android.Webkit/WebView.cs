@@ -16,7 +16,7 @@ namespace Android.Webkit
 		internal readonly List<string> History = new List<string>();
 		internal readonly List<string> Scripts = new List<string>();
 		internal int Current = -1;
-		string document;
+		internal string document;
 
 		public WebView(Context context) : base(context)
 		{
@@ -56,9 +56,10 @@ namespace Android.Webkit
 			Load();
 		}
 
+		/// <summary>Loads a data URL of the data: base64 when the encoding says so, else URL text (its '#' starts the fragment, %xx escapes).</summary>
 		public virtual void LoadData(string data, string mimeType, string encoding)
 		{
-			LoadUrl("data:" + mimeType + "," + data);
+			LoadUrl("data:" + mimeType + (encoding == "base64" ? ";base64" : "") + "," + data);
 		}
 
 		public virtual bool CanGoBack()
@@ -100,7 +101,12 @@ namespace Android.Webkit
 		static string Document(string url)
 		{
 			if (url.StartsWith("data:", StringComparison.Ordinal))
-				return url.Substring(url.IndexOf(',') + 1);
+			{
+				var data = url.Substring(url.IndexOf(',') + 1);
+				return url.Substring(0, url.IndexOf(',')).EndsWith(";base64", StringComparison.Ordinal)
+					? System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(data))
+					: System.Uri.UnescapeDataString(data.Split('#')[0]);
+			}
 			if (!url.StartsWith(AssetPrefix, StringComparison.Ordinal))
 				return "";
 			var path = System.Uri.UnescapeDataString(url.Substring(AssetPrefix.Length).Split('?', '#')[0]);

@@ -20,7 +20,7 @@ namespace Android.Widget
 
 		public virtual MatchOptions AutoLinkMask { get; set; }
 
-		/// <summary>In pixels: a dip is Xdpi / 160 of them.</summary>
+		/// <summary>In pixels: a dip is Density of them.</summary>
 		public virtual float TextSize { get; private set; }
 
 		public virtual int CurrentTextColor => textColor;
@@ -43,7 +43,7 @@ namespace Android.Widget
 
 		public virtual void SetTextSize(ComplexUnitType unit, float size)
 		{
-			TextSize = unit == ComplexUnitType.Dip ? size * Context.Resources.DisplayMetrics.Xdpi / 160 : size;
+			TextSize = unit == ComplexUnitType.Dip ? size * Context.Resources.DisplayMetrics.Density : size;
 		}
 
 		public virtual void SetTextColor(Color color)

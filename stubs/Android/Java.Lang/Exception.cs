@@ -1,4 +1,4 @@
-// Stand-in for java.lang.Exception.
+// Stand-in for java.lang.Exception and IllegalStateException.
 namespace Java.Lang
 {
 	public class Exception : Throwable
@@ -8,6 +8,13 @@ namespace Java.Lang
 		}
 
 		public Exception(string message) : base(message)
+		{
+		}
+	}
+
+	public class IllegalStateException : Exception
+	{
+		public IllegalStateException(string message) : base(message)
 		{
 		}
 	}

@@ -27,6 +27,9 @@ namespace Shadows
 		/// <summary>The URL of the current history entry (null before any load).</summary>
 		public static string Url(WebView view) => view.Url;
 
+		/// <summary>The document of the last finished page.</summary>
+		public static string Document(WebView view) => view.document;
+
 		/// <summary>The back-forward list, oldest first (forward entries stay after GoBack).</summary>
 		public static IReadOnlyList<string> History(WebView view) => view.History.ToArray();
 

@@ -116,24 +116,20 @@ namespace mobile.Android
                 "android.permission.ACCESS_COARSE_LOCATION", "android.permission.ACCESS_FINE_LOCATION"
             };
 
-            // Sorting lets the incoming names line up with permissionsStaticOrder whatever order
-            // they were requested in.
-            var requestedPermissions = permissions.OrderBy(permission => permission);
-            var expectedPermissions = permissionsStaticOrder.OrderBy(requestedPermission => requestedPermission);
+            // Each requested name is paired with its own result, whatever order they were
+            // requested in.
+            var requestedPermissions = permissions.Zip(grantResults, (permission, result) => (permission, result));
 
-            // Both lists are sorted alphabetically and then paired by position with grantResults.
-            // A pair counts as rejected when the names differ or the result is Denied. Zip stops
-            // at the shortest sequence, so extra permissions or results beyond the two expected
-            // ones are never checked. An empty permissions array produces no pairs and is treated
-            // as fully granted.
-            IEnumerable<(string requestedPermission, string permission, Permission result)> rejectedPermissions = expectedPermissions.Zip(requestedPermissions, (arg1, arg2) => (arg1, arg2)).Zip(grantResults, (arg1, arg2) => (arg1.Item1, arg1.Item2, arg2))
-                .Where(rejectedPermission => !rejectedPermission.Item1.Equals(rejectedPermission.Item2) || rejectedPermission.Item3 == Permission.Denied);
+            // An expected permission counts as rejected unless it was requested and granted, so
+            // other permissions in the same request do not matter, and an empty (interrupted)
+            // request rejects both.
+            IEnumerable<string> rejectedPermissions = permissionsStaticOrder
+                .Where(expectedPermission => !requestedPermissions.Contains((expectedPermission, Permission.Granted)));
 
             bool anyRejectedPermissions = rejectedPermissions.Any();
 
-            // Queued callbacks run only when every paired permission matches and is granted. On
-            // rejection they stay queued and are never called with false here, and the base method
-            // is not called.
+            // Queued callbacks run only when both expected permissions are granted. On rejection
+            // they stay queued and are never called with false here.
             if(!anyRejectedPermissions)
             {
 
@@ -161,10 +157,10 @@ namespace mobile.Android
                         copyListTask.Exception.Flatten().InnerExceptions.ToList().ForEach(LogException);
                     }
                 });
-                base.OnRequestPermissionsResult(requestCode
-                                            , permissions
-                                            , grantResults);
             }
+            base.OnRequestPermissionsResult(requestCode
+                                        , permissions
+                                        , grantResults);
                 
         }
 
@@ -329,9 +325,10 @@ namespace mobile.Android
 
         public void PostLocationAction(Action<bool> locationAction)
         {
-            // Adds without taking the lock that OnRequestPermissionsResult holds while draining.
-            // Callers posting from another thread during a drain are not synchronised with it.
-            locationQueue.Add(locationAction);
+            // Adds under the lock that OnRequestPermissionsResult holds while draining, as callers
+            // may post from another thread during a drain.
+            lock (locationQueue)
+                locationQueue.Add(locationAction);
         }
 
         private class DialogCrash : Java.Lang.Object, Thread.IUncaughtExceptionHandler
@@ -381,7 +378,7 @@ namespace mobile.Android
             /// <summary>
             /// The trace goes to logcat first, then into a UTF-8 buffer, then to the app's external
             /// files directory. Only after that is the original handler called, which normally ends
-            /// the process.
+            /// the process; it is called even when the file cannot be written.
             /// </summary>
             public void UncaughtException(Thread t, Throwable e)
             {
@@ -400,15 +397,21 @@ namespace mobile.Android
 
                 Calendar calendar = builder.Build();
 
-                // GetExternalFilesDir(null) may return null when shared storage is unavailable.
-                // The file is opened in append mode, so a repeated timestamp adds to the same log.
-                string filePath = new Java.IO.File(meContext.GetExternalFilesDir(null), $"edu.drabeza.mobile.crash.{NowTimestamp}.log").AbsolutePath;
-                var s = new FileStream(filePath, FileMode.Append, FileAccess.Write);
-                var sw = new StreamWriter(s);
-                sw.WriteLine(outStreamString);
-                sw.Flush();
-                sw.Close();
-                originalHandler.UncaughtException(t, e);
+                try
+                {
+                    // GetExternalFilesDir(null) may return null when shared storage is unavailable.
+                    // The file is opened in append mode, so a repeated timestamp adds to the same log.
+                    string filePath = new Java.IO.File(meContext.GetExternalFilesDir(null), $"edu.drabeza.mobile.crash.{NowTimestamp}.log").AbsolutePath;
+                    using var s = new FileStream(filePath, FileMode.Append, FileAccess.Write);
+                    var sw = new StreamWriter(s);
+                    sw.WriteLine(outStreamString);
+                    sw.Flush();
+                    sw.Close();
+                }
+                finally
+                {
+                    originalHandler.UncaughtException(t, e);
+                }
             }
         }
 
@@ -486,9 +489,10 @@ namespace mobile.Android
 
         private void createNotificationChannel()
         {
-            // A channel is created only on API 28 and above. Recreating one with the same id has
-            // no effect, so calling this for every alert is harmless.
-            if(Build.VERSION.SdkInt >= global::Android.OS.BuildVersionCodes.P)
+            // A channel is created on API 26 and above, where every notification needs one.
+            // Recreating one with the same id has no effect, so calling this for every alert is
+            // harmless.
+            if(Build.VERSION.SdkInt >= global::Android.OS.BuildVersionCodes.O)
             {
                     string name = "TelbeRio Notifications";
                     string description = "TelbeRio Notifications";
@@ -566,7 +570,7 @@ namespace mobile.Android
             // Request code 0 with no flags means every alert shares one PendingIntent.
             var pendingIntent = PendingIntent.GetActivity(this, 0, intent, 0);
 
-            builder.SetSmallIcon(2131165655)
+            builder.SetSmallIcon(Resource.Drawable.ic_notification)
                 .SetContentTitle(title)
                 .SetContentText(alertOrNotification)
                 .SetCategory(tag ?? "DRABEZA Mobile")
@@ -848,7 +852,7 @@ namespace mobile.Android
         /// </summary>
         protected override NotificationCompat.Builder OnExtendBuilder(global::Android.Content.Context context, NotificationCompat.Builder builder, NotificationArguments arguments) 
         {
-            builder.SetSmallIcon(2131165656)
+            builder.SetSmallIcon(Resource.Drawable.ic_notification_airship)
                 .SetColor(ColorSet(context));
 
             return base.OnExtendBuilder(context, builder, arguments);

@@ -15,19 +15,17 @@ using DRABEZA.Mobile.Services.Common;
 
 namespace DRABEZA.Mobile.Services.Impl.Android.Common {
 	/// <summary>
-	/// Converts between dp and px using the physical dpi of each axis, with 160 dpi as the
-	/// baseline.
+	/// Converts between dp and px using the display's logical density, as Android lays out, with
+	/// 160 dpi as the baseline.
 	/// </summary>
 	public class DensityIndependenttPixelToRawPixelsCalculator : IDensityIndependenttPixelToRawPixelsCalculator {
 		public DensityIndependenttPixelToRawPixelsCalculator() { }
 
-		private double Xdpi { get { return global::Android.App.Application.Context.Resources.DisplayMetrics.Xdpi; } }
-		private double Ydpi { get { return global::Android.App.Application.Context.Resources.DisplayMetrics.Ydpi; } }
 		/// <summary>
 		/// For example, 320 dpi gives a density of 2, so 10 dp becomes 20 px.
 		/// </summary>
-		private double DensityX { get { return (Xdpi / 160); } }
-		private double DensityY { get { return (Ydpi / 160); } }
+		private double DensityX { get { return global::Android.App.Application.Context.Resources.DisplayMetrics.Density; } }
+		private double DensityY { get { return global::Android.App.Application.Context.Resources.DisplayMetrics.Density; } }
 
 		public double DPInX(int fromPx) { return fromPx / DensityX; }
 		public double DPInY(int fromPx) { return fromPx / DensityY; }

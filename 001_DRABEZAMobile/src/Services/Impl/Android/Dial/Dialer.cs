@@ -37,9 +37,9 @@ namespace DRABEZA.Mobile.Services.Impl.Android.Dial {
 		public void Dial(string phoneNumber) {
 			Intent intent=new Intent();
 			intent.SetAction("android.intent.action.VIEW");
-			// The number is inserted without escaping. Characters such as '#' will be parsed as
-			// URI syntax.
-			intent.SetData(global::Android.Net.Uri.Parse(string.Format("tel:{0}", phoneNumber)));
+			// The number is encoded as the URI's scheme-specific part, so characters such as '#'
+			// stay in it.
+			intent.SetData(global::Android.Net.Uri.FromParts("tel", phoneNumber, null));
 			// Does nothing silently before initialization. Starting from a non-activity Context
 			// may need the new-task flag.
 			Context?.StartActivity(intent);

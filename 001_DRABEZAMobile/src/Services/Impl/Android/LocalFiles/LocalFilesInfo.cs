@@ -77,9 +77,8 @@ namespace DRABEZA.Mobile.Services.Impl.Android.LocalFiles {
 
 		public IEnumerable<string> GetEntries(string fullPath) {
 			var uri = new File(fullPath);
-			// ListFiles returns null for missing paths and non-directories, so Select will throw
-			// on those.
-			return uri.ListFiles().Select(file => file.AbsolutePath);
+			// ListFiles returns null for missing paths and non-directories, which have no entries.
+			return (uri.ListFiles() ?? new File[0]).Select(file => file.AbsolutePath);
 		}
 
 		public string GetParent(string fullPath) {

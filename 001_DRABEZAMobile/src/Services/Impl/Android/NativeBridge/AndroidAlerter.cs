@@ -82,9 +82,10 @@ namespace DRABEZA.Mobile.Services.Impl.Android.NativeBridge {
 			if (buttons != null && buttons.Length >= 1) {
 				var builder = new AlertDialog.Builder(owner as Context);
 				var clicked = new AlertDialogSelector(callback, buttons);
+				// The choices are the buttons of the bar below, so they are not listed as items too.
 				builder.SetTitle(title)
 				.SetMessage(message)
-				.SetItems(buttons, clicked).SetOnCancelListener(clicked);
+				.SetOnCancelListener(clicked);
 				LinearLayout buttonbar = new LinearLayout(owner);
 				buttonbar.Orientation = Orientation.Horizontal;
 				for (int i = 0; i < buttons.Length; i++) {

@@ -137,10 +137,11 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
         public List<T> Query<T>(string query, params string[] args) where T : new()
         {
             var enumerable = CreateEnumerable<T>(query, args);
-            // The enumerable stays in Disposables after ToList, until Close or its own Dispose
+            // The enumerable stays in Disposables while its rows are read; disposing it then
             // removes it.
             Disposables.Add(enumerable);
-            return enumerable.ToList();
+            using (enumerable)
+                return enumerable.ToList();
         }
 
         private IDisposableEnumerable<T> CreateEnumerable<T>(string query, string[] args) where T : new()

@@ -361,10 +361,10 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
         {
             try
             {
-                // The connection is opened here and closed once all rows are in memory. An
-                // exception leaves it open.
+                // The connection is opened here and closed once all rows are in memory, or on an
+                // exception; the command is disposed either way.
                 Connection?.Open();
-                var cmd = Connection?.CreateCommand();
+                using var cmd = Connection?.CreateCommand();
                 cmd.CommandText = TranslateQuery(Query);
                 var index = 0;
                 // Arguments are bound in order starting at index 0. A failure on one argument is
@@ -390,6 +390,7 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
             }
             catch (Exception err)
             {
+                Connection?.Close();
                 Inject.Inject.Services.Service<INativeBridgeFactory>()?.NativeBridge?.LogGenerator?.makeAppropriateLog()?.Log(err);
                 // The error is logged before it is rethrown to the caller.
                 throw err;

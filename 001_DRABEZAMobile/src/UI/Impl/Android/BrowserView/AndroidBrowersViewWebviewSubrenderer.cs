@@ -80,7 +80,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 			{
 				var bview = e.NewElement;
 				// The polling loop starts before the native control exists. Until then, the lookup
-				// of child 0 yields null and that pass loads nothing.
+				// of child 0 yields null and the source is loaded by a later pass.
 				SourceUpdateTask(bview);
 
 				bview.ReloadEvent = (Action)ReloadAction;
@@ -100,8 +100,8 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 		}
 
 		/// <summary>
-		/// This is called on the calling thread and sleeps in 100 ms steps. A pass in progress can
-		/// take as long as one main-thread dispatch.
+		/// This is called on the calling thread and sleeps in 100 ms steps. A pass in progress stops
+		/// waiting for its main-thread dispatch, which then loads nothing for a replaced element.
 		/// </summary>
 		private void StopSourceUpdate()
 		{
@@ -112,9 +112,9 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 			}
 		}
 		/// <summary>
-		/// This polls bview.Source every 100 ms on a pool thread. Each time the reference changes,
-		/// a UrlWebViewSource is loaded on the main thread. Other source kinds are still recorded
-		/// as current but are not loaded.
+		/// This polls bview.Source every 100 ms on a pool thread while bview is the rendered element.
+		/// Each time the reference changes, a UrlWebViewSource is loaded on the main thread, once the
+		/// WebView exists. Other source kinds are still recorded as current but are not loaded.
 		/// </summary>
 		private void SourceUpdateTask(DRABEZA.Mobile.UI.BrowserView.BrowserView bview)
 		{
@@ -123,7 +123,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 			{
 				WebViewSource source = null;
 				WebViewSource curr = null;
-				while (updating)
+				while (updating && BrowserView == bview)
 				{
 					// While done is false, StopSourceUpdate keeps waiting. This covers the compare
 					// and any main-thread load in this pass.
@@ -138,9 +138,13 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 							try
 							{
 								UrlWebViewSource srcspec = source as UrlWebViewSource;
-								if (srcspec != null)
+								if (srcspec != null && BrowserView == bview)
 								{
-									((Control as ViewGroup)?.GetChildAt(0) as WebView)?.LoadUrl(srcspec.Url);
+									var web = (Control as ViewGroup)?.GetChildAt(0) as WebView;
+									// Without a WebView yet nothing loads, so the next pass tries again.
+									if (web == null)
+										source = curr;
+									web?.LoadUrl(srcspec.Url);
 								}
 							}
 							catch (Exception e)
@@ -150,8 +154,9 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 							ev.Set();
 						}));
 						// Waiting here means the next pass never compares against a source whose
-						// load has not been dispatched yet.
-						ev.WaitOne();
+						// load has not been dispatched yet. A stop ends the wait, as the thread
+						// stopping may be the main thread itself.
+						while (!ev.WaitOne(100) && updating) { }
 						// Comparison is by reference. Setting an equal but new source object
 						// triggers another load.
 						curr = source;
@@ -388,8 +393,8 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 
 		private void SetHomeUsingTextContentActionUnsafe(string obj)
 		{
-			// A null encoding is passed, so the WebView uses its default handling for the text.
-			webView.LoadData(obj,"text/html",null);
+			// Base64, so characters such as '#' and '%' are not read as URL syntax.
+			webView.LoadData(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(obj)),"text/html; charset=utf-8","base64");
 		}
 
 		private bool CanGoBackTest()

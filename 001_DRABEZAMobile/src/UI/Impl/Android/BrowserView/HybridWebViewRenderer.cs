@@ -96,6 +96,9 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 
         protected override void Dispose(bool disposing)
         {
+            // Unhooked here too, so an element that outlives the renderer does not reach it.
+            if (disposing && Element is HybridWebView hybrid)
+                hybrid.GoHomeEvent -= Hynew_GoHomeEvent;
             base.Dispose(disposing);
         }
 

@@ -95,6 +95,18 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
             }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            // An element that outlives the renderer must not reach it.
+            if (disposing && Element is PDFWebView pdf)
+            {
+                pdf.SetPDFSource -= Pdfnew_SetPDFSource;
+                pdf.GoHomeEvent -= Hynew_GoHomeEvent;
+                pdf.RefreshEvent -= Pdfnew_RefreshEvent;
+            }
+            base.Dispose(disposing);
+        }
+
         private void Pdfnew_RefreshEvent()
         {
             if (Element is PDFWebView pdf)
@@ -124,7 +136,9 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
                     {
                         inner.OnPageStarted(Control, urlw.Url, null);
                     });
-                    DownloadPdf(new Uri(urlw.Url)).ContinueWith(task =>
+                    // The download runs on the pool: called on the main thread, its awaits would come
+                    // back to it and the request would block it.
+                    Task.Run(() => DownloadPdf(new Uri(urlw.Url))).ContinueWith(task =>
                     {
                         if (task.IsFaulted)
                         {

@@ -12,7 +12,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.Courses
 		public bool OnTouch(View v, MotionEvent e)
 		{
 			v.Parent?.RequestDisallowInterceptTouchEvent(true);
-			if ((e.Action & MotionEventActions.Up) == MotionEventActions.Up && (e.ActionMasked & MotionEventActions.Up) == MotionEventActions.Up)
+			if (e.ActionMasked == MotionEventActions.Up)
 			{
 				v.Parent?.RequestDisallowInterceptTouchEvent(false);
 			}

@@ -70,10 +70,12 @@ namespace DRABEZA.Mobile.UI.Impl.Android.DialogView
             }
 
 			/// <summary>
-			/// Hands back the same view instance every time the fragment creates its view.
+			/// Hands back the same view instance every time the fragment creates its view, taken out of
+			/// the page (or the last dialog) first, as a view has one parent.
 			/// </summary>
 			public override global::Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 			{
+				(parent.dialogView.Parent as ViewGroup)?.RemoveView(parent.dialogView);
 				return parent.dialogView;
             }
 

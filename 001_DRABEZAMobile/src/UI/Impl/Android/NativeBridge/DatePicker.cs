@@ -19,6 +19,11 @@ namespace DRABEZA.Mobile.UI.Impl.Android.NativeBridge
 
 		private DateTime Date { get; set; } = DateTime.Now;
 
+		/// <summary>
+		/// Date when the dialog opened; Cancel goes back to it.
+		/// </summary>
+		private DateTime shownDate;
+
 		public DatePicker(Context context)
 		{
 			Context = context;
@@ -40,6 +45,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.NativeBridge
 		/// </summary>
 		public void Show()
 		{
+			shownDate = Date;
 			var containter = new LinearLayout(Context);
 
 			var newDatePicker = new global::Android.Widget.DatePicker(Context);
@@ -100,7 +106,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.NativeBridge
 			dialog.Show();
 		}
 		/// <summary>
-		/// Reports whatever Date holds when the dialog closes.
+		/// Reports whatever Date holds when the dialog closes; after a cancel, the date it opened with.
 		/// </summary>
 		public void OnDismiss(IDialogInterface dialog)
 		{
@@ -109,6 +115,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.NativeBridge
 
 		public void OnCancel(IDialogInterface dialog)
 		{
+			Date = shownDate;
 		}
 
 		/// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net.Http;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using DRABEZA.Mobile.Services.XML;
 namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
@@ -66,20 +67,23 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
 
         public async Task<IXMLParser> CreateParserForURL(string url, Encoding encoding)
         {
-            var client = new HttpClient();
-            var response = await client.GetAsync(url).ConfigureAwait(false);
+            using var client = new HttpClient();
+            using var response = await client.GetAsync(url).ConfigureAwait(false);
             var content = response.Content;
             var responseStream = await content.ReadAsStreamAsync();
 
-            var parser = await CreateParserForStream(responseStream).ConfigureAwait(false);
+            // The caller's encoding decodes the document; a declaration of its own is made to name
+            // the UTF-8 that the parser is then handed.
+            var text = new StreamReader(responseStream, encoding).ReadToEnd();
+            var parser = await CreateParserForString(Regex.Replace(text, "^(<\\?xml[^>]*encoding\\s*=\\s*[\"'])[^\"']*", "${1}UTF-8")).ConfigureAwait(false);
 
             return parser;
         }
         
         public async Task<IXMLParser> CreateParserForURL(string url)
         {
-            var client = new HttpClient();
-            var response = await client.GetAsync(url).ConfigureAwait(false);
+            using var client = new HttpClient();
+            using var response = await client.GetAsync(url).ConfigureAwait(false);
             var content = response.Content;
             var responseStream = await content.ReadAsStreamAsync();
 

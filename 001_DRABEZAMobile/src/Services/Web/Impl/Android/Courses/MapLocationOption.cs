@@ -20,7 +20,8 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
             acadinfo.drabeza.edu.Building[] output = null;
             System.Exception e = null;
 
-            getBuildings().ContinueWith(buildings =>
+            // Run on the pool, so no continuation needs the context of the thread blocked below.
+            Task.Run(getBuildings).ContinueWith(buildings =>
             {
                 if (buildings.IsFaulted)
                 {
@@ -65,10 +66,10 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
         private acadinfo.drabeza.edu.Building Building => blds.Value.Where(bld => bld.Name.Equals(buildingName)).FirstOrDefault();
 
         /// <summary>
-        /// double.Parse uses the current culture, so a "." decimal can misread under comma locales.
+        /// The service writes coordinates with a "." decimal, whatever the device's locale.
         /// </summary>
-        public double Latitude => Building != null ? double.Parse(Building.Latitude) : double.NaN;
+        public double Latitude => Building != null ? double.Parse(Building.Latitude, System.Globalization.CultureInfo.InvariantCulture) : double.NaN;
 
-        public double Longitude => Building != null ? double.Parse(Building.Longitude) : double.NaN;
+        public double Longitude => Building != null ? double.Parse(Building.Longitude, System.Globalization.CultureInfo.InvariantCulture) : double.NaN;
     }
 }
