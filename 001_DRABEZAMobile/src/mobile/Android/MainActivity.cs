@@ -85,6 +85,7 @@ namespace mobile.Android
 
         public bool IsPlayServicesAvailable()
         {
+            msgText ??= new global::Android.Widget.TextView(this);
             int resultCode = GoogleApiAvailability.Instance.IsGooglePlayServicesAvailable(this);
             if(resultCode != ConnectionResult.Success)
             {
@@ -741,7 +742,7 @@ namespace mobile.Android
 
                 // OnAirshipReady can run before MainActivity has registered the context grabber.
                 // The task polls every 100 ms until the service resolves, then installs the custom
-                // provider and enables push.
+                // provider and enables push. A failure in the task is logged.
                 Task.Run(async () =>
                 {
                     await Task.Yield();
@@ -756,7 +757,7 @@ namespace mobile.Android
                     // Custom Notification factory
                     p0.PushManager.NotificationProvider = new DRABEZANotificationProvider(global::Android.App.Application.Context, p0.AirshipConfigOptions);
                     p0.PushManager.PushEnabled = true;
-                });
+                }).ContinueWith(task => LogException(task.Exception), TaskContinuationOptions.OnlyOnFaulted);
             }
             catch(Exception ex)
             {
