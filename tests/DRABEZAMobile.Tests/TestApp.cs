@@ -62,13 +62,16 @@ namespace DRABEZAMobile.Tests
 		{
 			var console = new StringWriter();
 			var stdout = Console.Out;
-			Console.SetOut(TextWriter.Synchronized(console));
+			var synchronized = TextWriter.Synchronized(console);
+			// The synchronized writer locks itself while writing; reading under that lock keeps ToString off a half-done write.
+			Func<string> printed = () => { lock (synchronized) return console.ToString(); };
+			Console.SetOut(synchronized);
 			try
 			{
 				action();
 				if (expected != null)
-					Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains(expected), 5000));
-				return console.ToString();
+					Assert.True(SpinWait.SpinUntil(() => printed().Contains(expected), 5000));
+				return printed();
 			}
 			finally
 			{
