@@ -731,7 +731,7 @@ namespace mobile.Android
         }
 
         /// <summary>
-        /// OnAirhshipReady - Override this method to customize Airship behavior such as disabling user notifications
+        /// OnAirshipReady - Override this method to customize Airship behavior such as disabling user notifications
         /// </summary>
         public override void OnAirshipReady(UAirship p0)
         {

@@ -78,15 +78,15 @@ namespace DRABEZA.Mobile.Services.Impl.Android.FlurryLogger {
 			// Anything other than exactly one Activity is silently ignored. End below uses the
 			// same rule.
 			if(parms.Length == 1 && parms[0] is Activity) {
-				Activity thoodsAct = (Activity) parms[0];
-				FlurryAgent.OnStartSession(thoodsAct);
+				Activity activity = (Activity) parms[0];
+				FlurryAgent.OnStartSession(activity);
 			}
 		}
 
 		public void End(params object[] parms) {
 			if(parms.Length == 1 && parms[0] is Activity) {
-				Activity thoodsAct = (Activity)parms[0];
-				FlurryAgent.OnEndSession(thoodsAct);
+				Activity activity = (Activity)parms[0];
+				FlurryAgent.OnEndSession(activity);
 			}
 		}
 

@@ -54,37 +54,37 @@ namespace DRABEZA.Mobile.Services.Impl.Android.LocalFiles {
 		}
 
 		public bool IsLink(string fullPath) {
-			var uri = new File(fullPath);
+			var file = new File(fullPath);
 			// A path counts as a link when resolving it canonically changes it, and that includes
 			// "." or ".." segments as well as symlinks.
-			return !uri.CanonicalFile.Equals(uri.AbsoluteFile);
+			return !file.CanonicalFile.Equals(file.AbsoluteFile);
 		}
 
 		public bool IsDirectory(string fullPath) {
-			var uri = new File(fullPath);
-			return uri.IsDirectory;
+			var file = new File(fullPath);
+			return file.IsDirectory;
 		}
 
 		public bool IsFile(string fullPath) {
-			var uri = new File(fullPath);
-			return uri.IsFile;
+			var file = new File(fullPath);
+			return file.IsFile;
 		}
 
 		public bool Exists(string fullPath) {
-			var uri = new File(fullPath);
-			return uri.Exists();
+			var file = new File(fullPath);
+			return file.Exists();
 		}
 
 		public IEnumerable<string> GetEntries(string fullPath) {
-			var uri = new File(fullPath);
+			var file = new File(fullPath);
 			// ListFiles returns null for missing paths and non-directories, which have no entries.
-			return (uri.ListFiles() ?? new File[0]).Select(file => file.AbsolutePath);
+			return (file.ListFiles() ?? new File[0]).Select(entry => entry.AbsolutePath);
 		}
 
 		public string GetParent(string fullPath) {
-			var uri = new File(fullPath);
+			var file = new File(fullPath);
 			// A path with no parent gives a null ParentFile, which throws here.
-			return uri.ParentFile.AbsolutePath;
+			return file.ParentFile.AbsolutePath;
 		}
 
 		public void WaitForInitialization(Action doWhenInitialized) {

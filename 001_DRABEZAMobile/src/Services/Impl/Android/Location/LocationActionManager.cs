@@ -31,9 +31,9 @@ namespace DRABEZA.Mobile.Services.Impl.Android.Location {
 				return;
 			}
 
-			var renderer = contextHolder as NativeViewWrapper;
-			if (renderer != null) {
-				var activity = renderer.NativeView.Context as Activity;
+			var wrapper = contextHolder as NativeViewWrapper;
+			if (wrapper != null) {
+				var activity = wrapper.NativeView.Context as Activity;
 				if (activity != null) {
 					// Both fine and coarse location must already be granted. Missing either one
 					// triggers a new request.

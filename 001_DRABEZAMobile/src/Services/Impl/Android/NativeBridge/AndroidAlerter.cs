@@ -63,8 +63,8 @@ namespace DRABEZA.Mobile.Services.Impl.Android.NativeBridge {
 			if (negativeChoice == null) {
 				// Only the positive choice is given here, and its result is reported through the
 				// negative-invalid flag.
-				bool negValid = theChoices.Contains(positiveChoice);
-				return new ChoiceValidationResults(negValid, false, !negValid, false);
+				bool posValid = theChoices.Contains(positiveChoice);
+				return new ChoiceValidationResults(posValid, false, !posValid, false);
 			}
 			bool isValidPositive = theChoices.Contains(positiveChoice);
 			bool isValidNegative = theChoices.Contains(negativeChoice);
@@ -89,13 +89,13 @@ namespace DRABEZA.Mobile.Services.Impl.Android.NativeBridge {
 				LinearLayout buttonbar = new LinearLayout(owner);
 				buttonbar.Orientation = Orientation.Horizontal;
 				for (int i = 0; i < buttons.Length; i++) {
-					Button temp = new Button(owner);
-					temp.SetText(buttons[i].ToCharArray(), 0, buttons[i].Length);
+					Button button = new Button(owner);
+					button.SetText(buttons[i].ToCharArray(), 0, buttons[i].Length);
 					// A width of zero with weight 1 splits the bar evenly, so three buttons each
 					// take a third of the width.
 					LinearLayout.LayoutParams lParams = new LinearLayout.LayoutParams(0, ViewGroup.LayoutParams.WrapContent);
 					lParams.Weight = 1.0f;
-					buttonbar.AddView(temp, lParams);
+					buttonbar.AddView(button, lParams);
 					
 				}
 				builder.SetView(buttonbar);
@@ -110,10 +110,10 @@ namespace DRABEZA.Mobile.Services.Impl.Android.NativeBridge {
 						// index.
 						var theNumber = i;
 						var safe = this.InjectService<ISafeCallbackFactory>().GenerateSafeCallbackFromAction(callback).AsCallBack;
-						Button casted2 = (Button)aView;
+						Button button = (Button)aView;
 						// The dialog is dismissed before the callback runs, so the callback sees a
 						// closed dialog.
-						casted2.SetOnClickListener(new ButtonClick(() => { dialog.Dismiss();  safe(buttons[theNumber], false); }));
+						button.SetOnClickListener(new ButtonClick(() => { dialog.Dismiss();  safe(buttons[theNumber], false); }));
 					}
 				}
 				dialog.Show();

@@ -17,7 +17,6 @@ using Xamarin.Forms.Internals;
 using DRABEZA.Mobile.UI.Impl.Android.BrowserView;
 using DRABEZA.Mobile.Extensions.Common;
 using static DRABEZA.Mobile.Extensions.Common.Extensions;
-using ImpT = DRABEZA.Mobile.UI.Impl.Android.BrowserView.AndroidBrowersViewWebviewSubrenderer;
 using Java.Nio.Charset;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
@@ -474,11 +473,11 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 		/// </summary>
 		public class LoadingStatusClient : WebViewClient
 		{
-			private ImpT androidBrowersViewWebviewSubrenderer;
+			private AndroidBrowersViewWebviewSubrenderer androidBrowersViewWebviewSubrenderer;
 			Lazy<IURLTranslater> _translater = new Lazy<IURLTranslater>(()=>Inject.Inject.Services.Service<IURLTranslater>());
 			Lazy<ILog> _log = new Lazy<ILog>(()=>Inject.Inject.Services.Service<INativeBridgeFactory>().NativeBridge.LogGenerator.makeAppropriateLog());
 
-			public LoadingStatusClient(ImpT androidBrowersViewWebviewSubrenderer)
+			public LoadingStatusClient(AndroidBrowersViewWebviewSubrenderer androidBrowersViewWebviewSubrenderer)
 			{
 				this.androidBrowersViewWebviewSubrenderer = androidBrowersViewWebviewSubrenderer;
 			}

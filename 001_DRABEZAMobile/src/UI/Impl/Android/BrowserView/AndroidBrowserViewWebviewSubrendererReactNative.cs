@@ -5,7 +5,6 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using TPara = DRABEZA.Mobile.UI.BrowserView.BrowserView;
-using ImpT = DRABEZA.Mobile.UI.Impl.Android.BrowserView.AndroidBrowserViewWebviewSubrendererReactNative;
 using System;
 using static DRABEZA.Mobile.Extensions.Common.Extensions;
 using DRABEZA.Mobile.Services.Common;

@@ -57,8 +57,8 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
             // page it no longer shows.
             if (e.OldElement != null)
             {
-                if (e.OldElement is HybridWebView hynew)
-                    hynew.GoHomeEvent -= Hynew_GoHomeEvent;
+                if (e.OldElement is HybridWebView hyold)
+                    hyold.GoHomeEvent -= Hynew_GoHomeEvent;
             }
 
             if (e.NewElement != null)

@@ -60,7 +60,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
                 if (e.OldElement is PDFWebView pdfold)
                 {
                     pdfold.SetPDFSource -= Pdfnew_SetPDFSource;
-                    pdfold.GoHomeEvent -= Hynew_GoHomeEvent;
+                    pdfold.GoHomeEvent -= Pdfnew_GoHomeEvent;
                     pdfold.RefreshEvent -= Pdfnew_RefreshEvent;
                 }
             }
@@ -70,7 +70,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
                 if (e.NewElement is PDFWebView pdfnew)
                 {
                     pdfnew.SetPDFSource += Pdfnew_SetPDFSource;
-                    pdfnew.GoHomeEvent += Hynew_GoHomeEvent;
+                    pdfnew.GoHomeEvent += Pdfnew_GoHomeEvent;
                     pdfnew.RefreshEvent += Pdfnew_RefreshEvent;
                 }
 
@@ -101,7 +101,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
             if (disposing && Element is PDFWebView pdf)
             {
                 pdf.SetPDFSource -= Pdfnew_SetPDFSource;
-                pdf.GoHomeEvent -= Hynew_GoHomeEvent;
+                pdf.GoHomeEvent -= Pdfnew_GoHomeEvent;
                 pdf.RefreshEvent -= Pdfnew_RefreshEvent;
             }
             base.Dispose(disposing);
@@ -115,7 +115,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
             }
         }
 
-        private void Hynew_GoHomeEvent()
+        private void Pdfnew_GoHomeEvent()
         {
             while (Element.CanGoBack)
             {
@@ -188,12 +188,12 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 
                 using (WebResponse response = WebRequest.Create(pdfUrl).GetResponse())
                 using (Stream stream = response.GetResponseStream())
-                using (Stream outx = IOFile.Open(file, FileMode.CreateNew))
+                using (Stream output = IOFile.Open(file, FileMode.CreateNew))
                 {
-                    var fuz = new Uri(new Uri("file://"), file);
-                    await stream.CopyToAsync(outx).ConfigureAwait(false);
+                    var fileUri = new Uri(new Uri("file://"), file);
+                    await stream.CopyToAsync(output).ConfigureAwait(false);
 
-                    return fuz;
+                    return fileUri;
                 }
             }
             else

@@ -46,13 +46,13 @@ namespace DRABEZA.Mobile.UI.Impl.Android.NativeBridge
 		public void Show()
 		{
 			shownDate = Date;
-			var containter = new LinearLayout(Context);
+			var container = new LinearLayout(Context);
 
 			var newDatePicker = new global::Android.Widget.DatePicker(Context);
 
 			newDatePicker.Init(Date.Year, Date.Month - 1, Date.Day, this);
 
-			containter.AddView(newDatePicker);
+			container.AddView(newDatePicker);
 			
 			//button time
 			var negativeButton = new Button(Context);
@@ -91,7 +91,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.NativeBridge
 			buttonContainer.AddView(posButton, posLayoutParams);
 
 			var allContainer = new LinearLayout(Context);
-			allContainer.AddView(containter, buttonLayoutParams);
+			allContainer.AddView(container, buttonLayoutParams);
 			allContainer.AddView(buttonContainer, containerLineLayoutParams);
 			allContainer.Orientation = Orientation.Vertical;
 			

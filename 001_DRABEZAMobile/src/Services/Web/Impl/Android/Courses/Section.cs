@@ -15,10 +15,10 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
         private readonly string exam;
         private readonly string enrolled;
         private readonly string waitlist;
-        private readonly string subsemster;
+        private readonly string subsemester;
         private readonly string titleCode;
 
-        public Section(IEnumerable<Instructors> instructors, CourseAttributes[] attributes, RoomSchedule[] schedule, string location, string exam, string enrolled, string waitlist, string subsemster, string titleCode)
+        public Section(IEnumerable<Instructors> instructors, CourseAttributes[] attributes, RoomSchedule[] schedule, string location, string exam, string enrolled, string waitlist, string subsemester, string titleCode)
         {
             this.instructors = instructors;
             this.attributes = attributes;
@@ -27,7 +27,7 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
             this.exam = exam;
             this.enrolled = enrolled;
             this.waitlist = waitlist;
-            this.subsemster = subsemster;
+            this.subsemester = subsemester;
             this.titleCode = titleCode;
         }
 
@@ -48,6 +48,6 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
 
         public string Waitlist => waitlist;
 
-        public string Subsemester => subsemster;
+        public string Subsemester => subsemester;
     }
 }

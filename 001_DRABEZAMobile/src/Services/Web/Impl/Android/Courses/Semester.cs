@@ -69,11 +69,11 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
             var service = new SISCourses();
             var logger = Inject.Inject.Services.Get<INativeBridgeFactory>().NativeBridge.LogGenerator.makeAppropriateLog();
 
-            var (username, password) = await CoursesProvider.GetCredentialsAsync().ConfigureAwait(false);
+            var (token, password) = await CoursesProvider.GetCredentialsAsync().ConfigureAwait(false);
 
             try
             {
-                S[] schools = service.GetSchools(username, password);
+                S[] schools = service.GetSchools(token, password);
 
                 return schools.Select(school => new School(sortSem, school.Code, school.Name, dispSem)).ToList();
             }
