@@ -390,7 +390,7 @@ namespace mobile.Android
                 e.PrintStackTrace(printStream);
                 printStream.Flush();
 
-                string outStreamString = new string(System.Text.Encoding.UTF8.GetString(outStream.ToArray()).ToCharArray());
+                string outStreamString = System.Text.Encoding.UTF8.GetString(outStream.ToArray());
 
 
                 Java.Util.Calendar.Builder builder = new Java.Util.Calendar.Builder();
@@ -632,7 +632,7 @@ namespace mobile.Android
                     global::Android.Util.Log.Debug(TAG, "Notification Message Title: " + title);
                     global::Android.Util.Log.Debug(TAG, "Notification Message Body: " + bodyDef);
 
-                    OnAlertNotificationReceived(bodyDef.ToString(), title, null, null);
+                    OnAlertNotificationReceived(bodyDef, title, null, null);
                 }
             }
             else

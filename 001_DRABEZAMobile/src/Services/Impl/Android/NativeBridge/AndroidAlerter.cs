@@ -80,7 +80,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.NativeBridge {
 		public void AlertMessage(string title, string message, string[] buttons, Action<string, bool> callback) {
 			AlertDialog dialog;
 			if (buttons != null && buttons.Length >= 1) {
-				var builder = new AlertDialog.Builder(owner as Context);
+				var builder = new AlertDialog.Builder(owner);
 				var clicked = new AlertDialogSelector(callback, buttons);
 				// The choices are the buttons of the bar below, so they are not listed as items too.
 				builder.SetTitle(title)
@@ -101,7 +101,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.NativeBridge {
 				builder.SetView(buttonbar);
 				// The dialog must exist before the listeners are attached, because each click
 				// handler closes over it in order to dismiss it.
-				dialog = (AlertDialog) builder.Create();
+				dialog = builder.Create();
 				for (int i = 0; i < buttonbar.ChildCount; i++) {
 					View aView = buttonbar.GetChildAt(i);
 					if (aView is Button) {

@@ -139,9 +139,9 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
                             Wrapped.Dispose();
                         }
 
-                        public bool MoveNext() => ((IEnumerator)Wrapped).MoveNext();
+                        public bool MoveNext() => Wrapped.MoveNext();
 
-                        public void Reset() => ((IEnumerator)Wrapped).Reset();
+                        public void Reset() => Wrapped.Reset();
                     }
                 }
             }

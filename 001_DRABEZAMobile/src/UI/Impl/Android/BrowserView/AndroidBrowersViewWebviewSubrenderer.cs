@@ -82,13 +82,13 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 				// of child 0 yields null and the source is loaded by a later pass.
 				SourceUpdateTask(bview);
 
-				bview.ReloadEvent = (Action)ReloadAction;
-				bview.GoHomeEvent = (Action)GoHomeAction;
-				bview.ViewInBrowserEvent = (Action)ViewInBrowserAction;
-				bview.SetHomeEvent = (Action<string>)SetHomeAction;
-				bview.GoBackEvent = (Action)GoBackAction;
-				bview.CanGoBackTest = (Func<bool>)CanGoBackTest;
-				bview.SetHomeUsingDataEvent = (Action<string>)SetHomeUsingTextContentAction;
+				bview.ReloadEvent = ReloadAction;
+				bview.GoHomeEvent = GoHomeAction;
+				bview.ViewInBrowserEvent = ViewInBrowserAction;
+				bview.SetHomeEvent = SetHomeAction;
+				bview.GoBackEvent = GoBackAction;
+				bview.CanGoBackTest = CanGoBackTest;
+				bview.SetHomeUsingDataEvent = SetHomeUsingTextContentAction;
 				bview.EvaluateJavascriptInBackground = EvaluateJSBackgroundAndroid;
 				bview.IsUserLocationEnabledGetter = IsUserLocationEnabledGetterForAndroid;
 				bview.IsUserLocationEnabledSetter = IsUserLocationEnabledSetterForAndroid;
@@ -118,7 +118,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 		private void SourceUpdateTask(DRABEZA.Mobile.UI.BrowserView.BrowserView bview)
 		{
 			updating = true;
-			Task.Run((Action)(() =>
+			Task.Run(() =>
 			{
 				WebViewSource source = null;
 				WebViewSource curr = null;
@@ -132,7 +132,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 					{
 						source = bview.Source;
 						var ev = new AutoResetEvent(false);
-						Device.BeginInvokeOnMainThread((Action)(() =>
+						Device.BeginInvokeOnMainThread(() =>
 						{
 							try
 							{
@@ -151,7 +151,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 
 							}
 							ev.Set();
-						}));
+						});
 						// Waiting here means the next pass never compares against a source whose
 						// load has not been dispatched yet. A stop ends the wait, as the thread
 						// stopping may be the main thread itself.
@@ -164,7 +164,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 					done = true;
 					Thread.Sleep(100);
 				}
-			}));
+			});
 		}
 
 		/// <summary>
@@ -239,13 +239,13 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 
 			string output = null;
 			ManualResetEventSlim reset = new ManualResetEventSlim(false);
-			Device.BeginInvokeOnMainThread((Action)(() =>
+			Device.BeginInvokeOnMainThread(() =>
 			{
-				EvaluateJSWebWithReset(webView_, arg, reset, (Action<string>)((newValue) =>
+				EvaluateJSWebWithReset(webView_, arg, reset, (newValue) =>
 				   {
                        output = newValue;
-				   }));
-			}));
+				   });
+			});
             
             // The blocking wait runs on a pool thread, so the awaiting context is not blocked. The
             // callback itself runs on the main thread, so the main thread must be free for it to
@@ -289,13 +289,13 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
         /// </summary>
         private void ResetNativeControl()
         {
-			Device.BeginInvokeOnMainThread( (Action)(() => {
+			Device.BeginInvokeOnMainThread(() => {
 
 				var loadAndSetControl = CreateNativeViewCore();
 				SetNativeControl(loadAndSetControl);
 				
 				WaitUntilNotNull(this, () => Control, OnControlReady);
-			}));
+			});
 		}
         /// <summary>
         /// Child 0 of the returned layout must be the WebView, because every lookup in this class

@@ -52,13 +52,13 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
             {
                 var bview = e.NewElement;
 
-                bview.ReloadEvent = (Action)ReloadAction;
-                bview.GoHomeEvent = (Action)GoHomeAction;
-                bview.ViewInBrowserEvent = (Action)ViewInBrowserAction;
-                bview.SetHomeEvent = (Action<string>)SetHomeAction;
-                bview.GoBackEvent = (Action)GoBackAction;
-                bview.CanGoBackTest = (Func<bool>)CanGoBackTest;
-                bview.SetHomeUsingDataEvent = (Action<string>)SetHomeUsingTextContentAction;
+                bview.ReloadEvent = ReloadAction;
+                bview.GoHomeEvent = GoHomeAction;
+                bview.ViewInBrowserEvent = ViewInBrowserAction;
+                bview.SetHomeEvent = SetHomeAction;
+                bview.GoBackEvent = GoBackAction;
+                bview.CanGoBackTest = CanGoBackTest;
+                bview.SetHomeUsingDataEvent = SetHomeUsingTextContentAction;
                 bview.EvaluateJavascriptInBackground = EvaluateJSBackgroundAndroid;
                 bview.IsUserLocationEnabledGetter = IsUserLocationEnabledGetterForAndroid;
                 bview.IsUserLocationEnabledSetter = IsUserLocationEnabledSetterForAndroid;

@@ -21,7 +21,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
             global::Android.Widget.FrameLayout ret = base.CreateNativeViewCore();
             // This relies on the base layout keeping the WebView at child 0. It replaces the
             // client that was set there.
-            WebView webView = ((global::Android.Widget.FrameLayout)ret).GetChildAt(0) as WebView;
+            WebView webView = ret.GetChildAt(0) as WebView;
 
             webView.SetWebViewClient(new LoadingStatusClientOneOff(this));
 

@@ -38,7 +38,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.DialogView
             {
                 e.NewElement.ShowDialogEvent += ShowDialog;
 				e.NewElement.DismissDialogEvent += DismissDialog;
-				dialogView = ((VisualElement) e.NewElement).GetRenderer().View;
+				dialogView = e.NewElement.GetRenderer().View;
             }
         }
 
