@@ -143,7 +143,7 @@ namespace mobile.Android
                     List<Action<bool>> copyList = null;
                     lock (locationQueue)
                     {
-                        copyList = locationQueue.ToArray().ToList();
+                        copyList = locationQueue.ToList();
                         locationQueue.Clear();
                     }
 
@@ -717,7 +717,6 @@ namespace mobile.Android
     {
         public void OnSuccess(Java.Lang.Object result)
         {
-            IOnSuccessListener instanceId = result as IOnSuccessListener;
         }
     }
 
@@ -761,21 +760,18 @@ namespace mobile.Android
             }
             catch(Exception ex)
             {
-                Exception notfound = null;
                 try
                 {
                     Inject.Services.Service<INativeBridgeFactory>().NativeBridge.LogGenerator.makeAppropriateLog().Log(ex);
                 }
                 catch(Exception otherEx)
                 {
-                    notfound = otherEx;
-
                     // If even the native logger fails, both exceptions are retried in the
                     // background after a delay.
                     Task.Run( async () => 
                     {
                         await LogException(ex).ConfigureAwait(false);
-                        await LogException(notfound).ConfigureAwait(false);
+                        await LogException(otherEx).ConfigureAwait(false);
                     });
                 }
             }
@@ -805,9 +801,7 @@ namespace mobile.Android
             var builder = new AirshipConfigOptions.Builder();
             // Airship settings are read from this properties asset in the app package.
             builder.ApplyProperties(p0, "airshipconfig.release.properties");
-            var options = builder.Build();
-
-            return options;
+            return builder.Build();
 
 
         }

@@ -26,7 +26,6 @@ namespace DRABEZA.Mobile.Services.Impl.Android.ContentHeightMeasurer {
 		public ContentHeightMeasurer() { }
 
 		public int ContentHeight(WebView webview) {
-			WebView view = webview;
 			var renderer = webview.GetRenderer() as WebViewRenderer;
 			return renderer.Control.ContentHeight;
 		}

@@ -28,14 +28,11 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
         {
             // The WrappedEnumerable is created only when the enumerator first reads Reader, so
             // creating the enumerable alone never touches the database.
-            return () => {
-                var wrap = new WrappedEnumerable(
+            return () => new WrappedEnumerable(
                     DatabasePath,
                     Flags,
                     query,
                     args);
-                return wrap;
-            };
         }
 
         private class ReaderEnumerable<T> : BaseReaderEnumerable<T> where T:new()

@@ -136,11 +136,7 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
                 DataSource = DatabasePath,
                 Mode = SqliteOpenMode.ReadWrite,
             };
-            var connectionString = csb.ConnectionString;
-
-            var conn = new Microsoft.Data.Sqlite.SqliteConnection(connectionString);
-
-            return conn;
+            return new Microsoft.Data.Sqlite.SqliteConnection(csb.ConnectionString);
         }
 
         public void SetGenType<GenType>()
@@ -343,7 +339,7 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
         private string TranslateQuery(string originalQuery)
         {
             // To simplify programming, the input query is parsed character by character.
-            var outputState = originalQuery.Aggregate(new TranslateQueryState(), (currentState, currentChar) => currentState.ProcessChar(currentChar),
+            return originalQuery.Aggregate(new TranslateQueryState(), (currentState, currentChar) => currentState.ProcessChar(currentChar),
                 finalState => {
                     // Quotes that are never closed make the query malformed. Example: "name = 'x"
                     // ends inside single quotes and throws.
@@ -353,8 +349,6 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
                     }
                     return finalState.Output;
                 });
-
-            return outputState;
         }
 
         List<T> GetListFromQuery<T>() where T: class
@@ -374,9 +368,8 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
                     {
                         safeAddParameter(cmd, current, index++);
                     }
-                    catch (Exception err)
+                    catch (Exception)
                     {
-                        var stackTrace = err.StackTrace;
                     }
                     return null;
                 }, final => (string)null);

@@ -172,8 +172,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 		{
 
 			await Task.Yield();
-			string output = null;
-			return output;
+			return null;
 		}
 		private void ResetNativeControl()
 		{

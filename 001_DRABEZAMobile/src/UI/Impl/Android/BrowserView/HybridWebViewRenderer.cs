@@ -303,7 +303,6 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
         {
             public void OnSuccess(Java.Lang.Object result)
             {
-                var t = result as global::Android.Gms.Location.LocationSettingsResponse;
             }
         }
     }

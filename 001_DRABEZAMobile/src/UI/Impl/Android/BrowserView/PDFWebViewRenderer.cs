@@ -127,8 +127,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
         {
             if (Element is PDFWebView pdf)
             {
-                var webs = pdf.PDFSource;
-                if (webs is UrlWebViewSource urlw)
+                if (pdf.PDFSource is UrlWebViewSource urlw)
                 {
                     // Reports the PDF URL as a page start so the Forms element sees navigation
                     // begin while the download runs.
@@ -178,8 +177,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
             if (MyFilesDirPath != null)
             {
 
-                string file = null;
-                file = Context.GetFileStreamPath($"drabeza-pdf-cache.pdf").AbsolutePath;
+                string file = Context.GetFileStreamPath($"drabeza-pdf-cache.pdf").AbsolutePath;
 
                 // The old file is deleted first because FileMode.CreateNew fails when the file
                 // exists.

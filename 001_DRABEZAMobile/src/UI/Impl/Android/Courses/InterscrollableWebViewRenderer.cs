@@ -22,10 +22,9 @@ namespace DRABEZA.Mobile.UI.Impl.Android.Courses
             {
                 return;
             }
-            var control = Control;
-            control.OverScrollMode = OverScrollMode.Always;
-            control.ScrollBarStyle = ScrollbarStyles.InsideInset;
-            control.SetOnTouchListener(new DroidTouchListener());
+            Control.OverScrollMode = OverScrollMode.Always;
+            Control.ScrollBarStyle = ScrollbarStyles.InsideInset;
+            Control.SetOnTouchListener(new DroidTouchListener());
             Control.VerticalScrollBarEnabled = true;
             Control.ScrollBarStyle = ScrollbarStyles.InsideInset;
             // Scrollbars are initialized from an empty attribute set. The typed array must be

@@ -87,9 +87,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
                 return new AndroidXMLParser(currentNode);
             });
 
-            var parser = await task.ConfigureAwait(false);
-
-            return parser;
+            return await task.ConfigureAwait(false);
         }
 
         public AndroidXMLParser(Stream dataSource)
@@ -149,9 +147,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
                 }
             });
 
-            string xml = await task.ConfigureAwait(false);
-
-            return xml;
+            return await task.ConfigureAwait(false);
         }
 
         string sourceOfNode(INode currentNode)
@@ -165,8 +161,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
             Javax.Xml.Transform.Transformer transformer = tf.NewTransformer();
             transformer.Transform(domSource, result);
 
-            string xmlString = writer.ToString();
-            return xmlString;
+            return writer.ToString();
         }
 
         public async Task<bool> Read()
@@ -184,9 +179,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
                 return result;
             });
 
-            var resultOfRead = await task.ConfigureAwait(false);
-
-            return resultOfRead;
+            return await task.ConfigureAwait(false);
         }
 
         public async Task Reset()

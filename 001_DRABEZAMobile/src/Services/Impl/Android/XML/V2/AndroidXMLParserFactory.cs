@@ -21,21 +21,18 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
 
         public async Task<IXMLParser> CreateParserForBytes(byte[] bytes)
         {
-            var parser = await CreateParserForStream(new MemoryStream(bytes)).ConfigureAwait(false);
-            return parser;
+            return await CreateParserForStream(new MemoryStream(bytes)).ConfigureAwait(false);
         }
 
         public async Task<IXMLParser> CreateParserForCharacters(char[] chars)
         {
-            var parser = await CreateParserForString(new string(chars)).ConfigureAwait(false);
-            return parser;
+            return await CreateParserForString(new string(chars)).ConfigureAwait(false);
         }
 
         public async Task<IXMLParser> CreateParserForPath(string path)
         {
 
-            var parser = await CreateParserForStream(File.OpenRead(path)).ConfigureAwait(false);
-            return parser;
+            return await CreateParserForStream(File.OpenRead(path)).ConfigureAwait(false);
         }
 
         public async Task<IXMLParser> CreateParserForStream(Stream stream)
@@ -43,9 +40,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
 
             var task = Task.Run(() => new AndroidXMLParser(stream));
 
-            var parser = await task.ConfigureAwait(false);
-
-            return parser;
+            return await task.ConfigureAwait(false);
         }
 
 
@@ -59,9 +54,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
 
             stream.Seek(0, SeekOrigin.Begin);
 
-            var parser = await CreateParserForStream(stream).ConfigureAwait(false);
-
-            return parser;
+            return await CreateParserForStream(stream).ConfigureAwait(false);
 
         }
 
@@ -75,9 +68,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
             // The caller's encoding decodes the document; a declaration of its own is made to name
             // the UTF-8 that the parser is then handed.
             var text = new StreamReader(responseStream, encoding).ReadToEnd();
-            var parser = await CreateParserForString(Regex.Replace(text, "^(<\\?xml[^>]*encoding\\s*=\\s*[\"'])[^\"']*", "${1}UTF-8")).ConfigureAwait(false);
-
-            return parser;
+            return await CreateParserForString(Regex.Replace(text, "^(<\\?xml[^>]*encoding\\s*=\\s*[\"'])[^\"']*", "${1}UTF-8")).ConfigureAwait(false);
         }
         
         public async Task<IXMLParser> CreateParserForURL(string url)
@@ -87,9 +78,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
             var content = response.Content;
             var responseStream = await content.ReadAsStreamAsync();
 
-            var parser = await CreateParserForStream(responseStream).ConfigureAwait(false);
-
-            return parser;
+            return await CreateParserForStream(responseStream).ConfigureAwait(false);
         }
     }
 }

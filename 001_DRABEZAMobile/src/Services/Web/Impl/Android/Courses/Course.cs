@@ -90,7 +90,7 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
             var res = coursesSections
                 .Select(courseSection =>                 
                 {
-                    var section =  new Section(
+                    return new Section(
                             courseSection.Instructors,
                             courseAttributes,
                             courseSection.RoomSchedule,
@@ -101,9 +101,6 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
                         courseSection.subsemester,
                         TitleCode
                     );
-
-                    return section;
-
                 }).ToList();
 
                 return res.AsEnumerable();

@@ -61,18 +61,12 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
         {
             await Task.Yield();
 
-            string token;
-            string password;
-
-            token = null;
-            password = null;
-
             var secretStrings = Inject.Inject.Services.Get<DRABEZA.Mobile.Services.SecretStrings.ISecretStrings>();
             string encodedToken = await DRABEZA.Mobile.Data.Courses.Courses.GetCoursesTokenSecretAsync().ConfigureAwait(false);
             string encodedPassword = await DRABEZA.Mobile.Data.Courses.Courses.GetCoursesPasswordSecretAsync().ConfigureAwait(false);
 
-            token = secretStrings.Decode(encodedToken);
-            password = secretStrings.Decode(encodedPassword);
+            string token = secretStrings.Decode(encodedToken);
+            string password = secretStrings.Decode(encodedPassword);
 
             return (token, password);
         }

@@ -77,18 +77,8 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
                         (course, sectionsForCourse) => new { course, courseSections = sectionsForCourse.ToList().AsEnumerable() })
                     .ToList()
                     .Select(courseToSections => {
-                        
-
-                        var sem = this.sortSem;
-
-                        var dispSem = this.dispSem;
-
-                        var schoolCode = this.schoolCode;
-                        var deptCode = this.deptCode;
-                        var deptShortname = this.deptShortname;
-
                         return new Course(
-                            sem,
+                            sortSem,
                             schoolCode,
                             deptCode,
                             courseToSections.course.CourseNumber,

@@ -45,11 +45,7 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
                 var departments = service.GetDepartments(token, password, schoolCode, sortSem);
 
                 return departments.Select(dept => {
-                    var sem = this.sortSem;
-
-                    var dispSem = this.dispSem;
-
-                    return new Department(sem, schoolCode, dept.DepartmentCode, dept.DepartmentName, dept.ShortName, dispSem);
+                    return new Department(sortSem, schoolCode, dept.DepartmentCode, dept.DepartmentName, dept.ShortName, dispSem);
                 })
                 .ToList()
                 .AsEnumerable();
