@@ -172,7 +172,7 @@ namespace DRABEZAMobile.Tests
 			Assert.Equal(MatchOptions.All, linked.AutoLinkMask);
 
 			Assert.Equal(1, labels[3].MaxLines);
-			Assert.Equal(1, TextViewCompat.GetAutoSizeTextType(labels[3])); // uniform
+			Assert.Equal(TextViewCompat.AutoSizeTextTypeUniform, TextViewCompat.GetAutoSizeTextType(labels[3]));
 		}
 
 		[Fact]

@@ -5,6 +5,8 @@ namespace AndroidX.Core.Widget
 {
 	public sealed class TextViewCompat : Java.Lang.Object
 	{
+		public const int AutoSizeTextTypeUniform = 1;
+
 		TextViewCompat()
 		{
 		}

@@ -19,7 +19,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.NativeBridge
 		}
 
 		/// <summary>
-		/// Uniform auto-size (type 1) together with a single line makes long text shrink to fit the
+		/// Uniform auto-size together with a single line makes long text shrink to fit the
 		/// width instead of wrapping.
 		/// </summary>
 		protected override void OnElementChanged(ElementChangedEventArgs<Label> e)
@@ -28,7 +28,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.NativeBridge
 			var tv = Control;
 			if (tv != null)
 			{
-				TextViewCompat.SetAutoSizeTextTypeWithDefaults(Control, 1);
+				TextViewCompat.SetAutoSizeTextTypeWithDefaults(Control, TextViewCompat.AutoSizeTextTypeUniform);
 				tv.SetLines(1);
 			}
         }
