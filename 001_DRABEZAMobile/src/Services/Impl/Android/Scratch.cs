@@ -11,8 +11,8 @@ namespace DRABEZA.Mobile.Services.Impl.Android
         public Scratch()
         {
         	ListView listView = null;
-        	var aView = listView.GetRenderer() as AListViewRenderer;
-        	aView.Control.NestedScrollingEnabled = true;
+        	var renderer = listView.GetRenderer() as AListViewRenderer;
+        	renderer.Control.NestedScrollingEnabled = true;
         }
     }
 }

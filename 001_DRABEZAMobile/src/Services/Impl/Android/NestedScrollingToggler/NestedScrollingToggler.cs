@@ -14,8 +14,8 @@ namespace DRABEZA.Mobile.Services.Impl.Android.NestedScrollingToggler
 
         public void ToggleNestedScrollingForListView(ListView listview, bool allowNestedScrolling)
         {
-            var aView = listview.GetRenderer() as AListViewRenderer;
-            aView.Control.NestedScrollingEnabled = allowNestedScrolling;
+            var renderer = listview.GetRenderer() as AListViewRenderer;
+            renderer.Control.NestedScrollingEnabled = allowNestedScrolling;
         }
     }
 }

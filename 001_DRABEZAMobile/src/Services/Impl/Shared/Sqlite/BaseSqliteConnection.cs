@@ -60,10 +60,10 @@ namespace DRABEZA.Mobile.Services.Impl.Shared.Sqlite
             public IEnumerator<T> GetEnumerator()
             {
                 // Each call builds a separate enumerator and adds it to Disposables.
-                var tmp = CreateEnumerator(ConnectionCreator);
-                // Track tmp so that it is disposed together with this enumerable
-                Disposables.Add(tmp);
-                return tmp;
+                var enumerator = CreateEnumerator(ConnectionCreator);
+                // Track the enumerator so that it is disposed together with this enumerable
+                Disposables.Add(enumerator);
+                return enumerator;
             }
 
             protected abstract IDisposableEnumerator<T> CreateEnumerator(Func<ConnectionType> creator);

@@ -175,7 +175,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 		{
 
 			Inject.Inject.Services.Service<DRABEZA.Mobile.Services.Location.ILocationActionManager>()
-				.PerformLocationAction(this.ToView(), reset =>
+				.PerformLocationAction(this.ToView(), granted =>
 				{
 					geoloc = obj;
 				});

@@ -4,7 +4,6 @@ using Xamarin.Forms.Platform.Android;
 using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using TPara = DRABEZA.Mobile.UI.BrowserView.BrowserView;
 using System;
 using static DRABEZA.Mobile.Extensions.Common.Extensions;
 using DRABEZA.Mobile.Services.Common;
@@ -29,7 +28,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 		{
 		}
 
-		protected override void OnElementChanged(ElementChangedEventArgs<TPara> e)
+		protected override void OnElementChanged(ElementChangedEventArgs<DRABEZA.Mobile.UI.BrowserView.BrowserView> e)
 		{
             base.OnElementChanged(e);
 
@@ -200,7 +199,7 @@ namespace DRABEZA.Mobile.UI.Impl.Android.BrowserView
 		{
 
 			Inject.Inject.Services.Service<DRABEZA.Mobile.Services.Location.ILocationActionManager>()
-				.PerformLocationAction(this.ToView(), reset =>
+				.PerformLocationAction(this.ToView(), granted =>
 				{
 					geoloc = obj;
 				});

@@ -174,7 +174,7 @@ namespace DRABEZA.Mobile.Services.Impl.Android.XML.V2
 
                 Name = Type == XMLType.Element ? Current.NodeName : null;
                 Text = Type == XMLType.String ? Current.NodeValue.Trim() : null;
-                Attributes = Type == XMLType.Element ? Enumerable.Range(0, Current.Attributes.Length).Select(index => Current.Attributes.Item(index)).ToDictionary(mc => mc.NodeName, mc => mc.NodeValue) : null;
+                Attributes = Type == XMLType.Element ? Enumerable.Range(0, Current.Attributes.Length).Select(index => Current.Attributes.Item(index)).ToDictionary(attribute => attribute.NodeName, attribute => attribute.NodeValue) : null;
 
                 return result;
             });

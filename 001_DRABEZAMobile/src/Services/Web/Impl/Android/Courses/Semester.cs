@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading.Tasks;
-using S = DRABEZA.Mobile.Web.Impl.Android.acadinfo.drabeza.edu.School;
 
 using DRABEZA.Mobile.Inject;
 using DRABEZA.Mobile.Services.NativeBridge;
@@ -73,7 +72,7 @@ namespace DRABEZA.Mobile.Services.Web.Impl.Android.Courses
 
             try
             {
-                S[] schools = service.GetSchools(token, password);
+                var schools = service.GetSchools(token, password);
 
                 return schools.Select(school => new School(sortSem, school.Code, school.Name, dispSem)).ToList();
             }
