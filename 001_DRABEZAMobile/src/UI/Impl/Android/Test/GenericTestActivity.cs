@@ -45,21 +45,14 @@ namespace DRABEZA.Mobile.UI.Impl.Android.Test
 		{
 			public PurpleApp()
 			{
-				MainPage = (new Func<ContentPage>(() => {
-					var cp = (new ContentPage()
+				MainPage = new ContentPage()
+				{
+					BackgroundColor = Color.Purple,
+					Content = new StackLayout()
 					{
-						BackgroundColor = Color.Purple,
-						Content = (new Func<View>(() =>
-						{
-							var sl = new StackLayout()
-							{
-								BackgroundColor = Color.Purple
-							};
-							return sl;
-						}))()
-					});
-					return cp;
-				}))();
+						BackgroundColor = Color.Purple
+					}
+				};
 			}
 		}
 	}
